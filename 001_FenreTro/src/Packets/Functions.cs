@@ -10,6 +10,7 @@ namespace FenreTro.Packets
     using Objects;
     using Controls;
     using Various;
+    using HMessage = global::FenreTro.HMessage;
     #endregion
 
     public class Functions

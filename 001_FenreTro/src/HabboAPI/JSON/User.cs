@@ -1,0 +1,9 @@
+namespace FenreTro.HabboAPI.JSON
+{
+    /// <summary>
+    /// The JSON object that the hotel's public API answers for a user looked up by name
+    /// </summary>
+    public class User
+    {
+    }
+}

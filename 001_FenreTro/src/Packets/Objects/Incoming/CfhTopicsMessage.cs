@@ -1,0 +1,100 @@
+namespace FenreTro.Packets.Objects.Incoming
+{
+    /// <summary>
+    /// Incoming CfhTopicsMessage message, as read by Parser.InCfhTopicsMessage
+    /// </summary>
+    public class CfhTopicsMessage
+    {
+        public int Unknown1 { get; set; }
+        public string Unknown2 { get; set; }
+        public int Unknown3 { get; set; }
+        public string Unknown4 { get; set; }
+        public int Unknown5 { get; set; }
+        public string Unknown6 { get; set; }
+        public string Unknown7 { get; set; }
+        public int Unknown8 { get; set; }
+        public string Unknown9 { get; set; }
+        public string Unknown10 { get; set; }
+        public int Unknown11 { get; set; }
+        public string Unknown12 { get; set; }
+        public string Unknown13 { get; set; }
+        public int Unknown14 { get; set; }
+        public string Unknown15 { get; set; }
+        public string Unknown16 { get; set; }
+        public int Unknown17 { get; set; }
+        public string Unknown18 { get; set; }
+        public int Unknown19 { get; set; }
+        public string Unknown20 { get; set; }
+        public string Unknown21 { get; set; }
+        public int Unknown22 { get; set; }
+        public string Unknown23 { get; set; }
+        public string Unknown24 { get; set; }
+        public int Unknown25 { get; set; }
+        public string Unknown26 { get; set; }
+        public int Unknown27 { get; set; }
+        public string Unknown28 { get; set; }
+        public string Unknown29 { get; set; }
+        public int Unknown30 { get; set; }
+        public string Unknown31 { get; set; }
+        public string Unknown32 { get; set; }
+        public int Unknown33 { get; set; }
+        public string Unknown34 { get; set; }
+        public string Unknown35 { get; set; }
+        public int Unknown36 { get; set; }
+        public string Unknown37 { get; set; }
+        public string Unknown38 { get; set; }
+        public int Unknown39 { get; set; }
+        public string Unknown40 { get; set; }
+        public string Unknown41 { get; set; }
+        public int Unknown42 { get; set; }
+        public string Unknown43 { get; set; }
+        public string Unknown44 { get; set; }
+        public int Unknown45 { get; set; }
+        public string Unknown46 { get; set; }
+        public string Unknown47 { get; set; }
+        public int Unknown48 { get; set; }
+        public string Unknown49 { get; set; }
+        public string Unknown50 { get; set; }
+        public int Unknown51 { get; set; }
+        public string Unknown52 { get; set; }
+        public string Unknown53 { get; set; }
+        public int Unknown54 { get; set; }
+        public string Unknown55 { get; set; }
+        public string Unknown56 { get; set; }
+        public int Unknown57 { get; set; }
+        public string Unknown58 { get; set; }
+        public int Unknown59 { get; set; }
+        public string Unknown60 { get; set; }
+        public string Unknown61 { get; set; }
+        public int Unknown62 { get; set; }
+        public string Unknown63 { get; set; }
+        public string Unknown64 { get; set; }
+        public int Unknown65 { get; set; }
+        public string Unknown66 { get; set; }
+        public string Unknown67 { get; set; }
+        public int Unknown68 { get; set; }
+        public string Unknown69 { get; set; }
+        public int Unknown70 { get; set; }
+        public string Unknown71 { get; set; }
+        public string Unknown72 { get; set; }
+        public int Unknown73 { get; set; }
+        public string Unknown74 { get; set; }
+        public string Unknown75 { get; set; }
+        public int Unknown76 { get; set; }
+        public string Unknown77 { get; set; }
+        public string Unknown78 { get; set; }
+        public int Unknown79 { get; set; }
+        public string Unknown80 { get; set; }
+        public int Unknown81 { get; set; }
+        public string Unknown82 { get; set; }
+        public string Unknown83 { get; set; }
+        public int Unknown84 { get; set; }
+        public string Unknown85 { get; set; }
+        public string Unknown86 { get; set; }
+        public int Unknown87 { get; set; }
+        public string Unknown88 { get; set; }
+        public string Unknown89 { get; set; }
+        public int Unknown90 { get; set; }
+        public string Unknown91 { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Incoming
+{
+    /// <summary>
+    /// Incoming Ping message, as read by Parser.InPing
+    /// </summary>
+    public class Ping
+    {
+    }
+}

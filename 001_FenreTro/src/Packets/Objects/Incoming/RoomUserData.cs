@@ -1,0 +1,14 @@
+namespace FenreTro.Packets.Objects.Incoming
+{
+    /// <summary>
+    /// Incoming RoomUserData message, as read by Parser.InRoomUserData
+    /// </summary>
+    public class RoomUserData
+    {
+        public int UserRoomID { get; set; }
+        public string Figure { get; set; }
+        public string Gender { get; set; }
+        public string Motto { get; set; }
+        public int Unknown { get; set; }
+    }
+}

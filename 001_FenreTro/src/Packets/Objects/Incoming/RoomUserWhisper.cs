@@ -1,0 +1,15 @@
+namespace FenreTro.Packets.Objects.Incoming
+{
+    /// <summary>
+    /// Incoming RoomUserWhisper message, as read by Parser.InRoomUserWhisper
+    /// </summary>
+    public class RoomUserWhisper
+    {
+        public int UserRoomID { get; set; }
+        public string Message { get; set; }
+        public int Unknown1 { get; set; }
+        public int BorderType { get; set; }
+        public int Unknown2 { get; set; }
+        public int Unknown3 { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace FenreTro.Packets.Objects.Incoming
+{
+    /// <summary>
+    /// Incoming WallItemUpdate message, as read by Parser.InWallItemUpdate
+    /// </summary>
+    public class WallItemUpdate
+    {
+        public string ID { get; set; }
+        public int Type { get; set; }
+        public string Position { get; set; }
+        public string Details { get; set; }
+        public int Unknown1 { get; set; }
+        public int Unknown2 { get; set; }
+        public int OwnerID { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing HotelViewRequestBonusRare message, as read by Parser.OutHotelViewRequestBonusRare
+    /// </summary>
+    public class HotelViewRequestBonusRare
+    {
+    }
+}

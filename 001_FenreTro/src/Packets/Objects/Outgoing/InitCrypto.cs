@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing InitCrypto message, as read by Parser.OutInitCrypto
+    /// </summary>
+    public class InitCrypto
+    {
+    }
+}

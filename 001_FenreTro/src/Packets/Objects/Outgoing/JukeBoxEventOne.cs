@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing JukeBoxEventOne message, as read by Parser.OutJukeBoxEventOne
+    /// </summary>
+    public class JukeBoxEventOne
+    {
+    }
+}

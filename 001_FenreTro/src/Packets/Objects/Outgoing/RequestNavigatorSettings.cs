@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing RequestNavigatorSettings message, as read by Parser.OutRequestNavigatorSettings
+    /// </summary>
+    public class RequestNavigatorSettings
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing RequestRoomHeightmap message, as read by Parser.OutRequestRoomHeightmap
+    /// </summary>
+    public class RequestRoomHeightmap
+    {
+    }
+}

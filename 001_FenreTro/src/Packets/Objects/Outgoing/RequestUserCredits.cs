@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing RequestUserCredits message, as read by Parser.OutRequestUserCredits
+    /// </summary>
+    public class RequestUserCredits
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing RoomUserDropHandItem message, as read by Parser.OutRoomUserDropHandItem
+    /// </summary>
+    public class RoomUserDropHandItem
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing RoomUserSign message, as read by Parser.OutRoomUserSign
+    /// </summary>
+    public class RoomUserSign
+    {
+        public int Sign { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenreTro.Packets.Objects.Outgoing
+{
+    /// <summary>
+    /// Outgoing RoomUserStartTyping message, as read by Parser.OutRoomUserStartTyping
+    /// </summary>
+    public class RoomUserStartTyping
+    {
+    }
+}
