@@ -14,12 +14,10 @@ using Tangine;
 using FenreTro;
 using FenreTro.Various;
 using FenreTro.HMessage;
-using FenreTro.Console;
 using FenreTro.Controls;
 using FenreTro.Objects;
 using FenreTro.Packets.Objects.Incoming;
 using FenreTro.Packets;
-using FenreTro.Language;
 
 namespace Habbo.Translate.Forms
 {
@@ -29,43 +27,6 @@ namespace Habbo.Translate.Forms
     [Module("QuareVan Habbo Translate", "Module for translate chat.")]
     public partial class HabboTranslateMainFrm : ExtensionForm
     {
-        #region Private fields
-        /// <summary>
-        /// Every handler below follows one pattern. If its checkboxes are on, it copies the
-        /// incoming packet and blocks the original. A background task then parses the copy,
-        /// translates fields and sends the rebuilt packet to the client. Otherwise the packet
-        /// passes through untouched.
-        /// </summary>
-        private FenreTro.FenreTro fenretro;
-        private System.Windows.Forms.ComboBox SQIncoming_OutputLangCb;
-        private System.Windows.Forms.ComboBox SQIncoming_InputLangCb;
-        private System.Windows.Forms.CheckBox SQIncoming_ActiveChk;
-        private System.Windows.Forms.CheckBox SQIncoming_AutoChk;
-        private System.Windows.Forms.CheckBox SQIncoming_OriginalChk;
-
-        private System.Windows.Forms.CheckBox SQMotto_ActiveChk;
-        private System.Windows.Forms.CheckBox SQGifts_ActiveChk;
-        private System.Windows.Forms.CheckBox SQGroups_ActiveChk;
-        private System.Windows.Forms.CheckBox SQPostits_ActiveChk;
-        private System.Windows.Forms.CheckBox SQPrivatemessages_ActiveChk;
-        private System.Windows.Forms.CheckBox SQChat_ActiveChk;
-        private System.Windows.Forms.RadioButton rad_deepl;
-        private System.Windows.Forms.RadioButton rad_google;
-        public System.Windows.Forms.Label lbl_roomdetails;
-
-        /// <summary>
-        /// Own user as last seen in a room list. RoomID holds the in-room index and is compared
-        /// against room packets. ID holds the entity Id and is compared against private messages
-        /// and forum posts.
-        /// </summary>
-        private FenreTro.Objects.User ownhabbo;
-        /// <summary>
-        /// Entries are only added inside the delegate that InRoomUsers runs on the UI thread
-        /// through Invoke.
-        /// </summary>
-        public SortableBindingList<FenreTro.Objects.User> users = new SortableBindingList<FenreTro.Objects.User>();
-        #endregion
-
         #region QuareVanRoom
         /// <summary>
         /// Whisper handler. Chat and incoming translation must both be checked; otherwise the

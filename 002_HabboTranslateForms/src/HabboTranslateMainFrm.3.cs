@@ -113,8 +113,8 @@ namespace Habbo.Translate.Forms
                             case 43:
                                 orgoutput = "";
                                 if (SQIncoming_OriginalChk.Checked)
-                                    orgoutput = " [" + packetobject.Type42.Guildname + "]";
-                                packetobject.Type42.Guildname = Translate.GetTranslatedText(current_translator, packetobject.Type42.Guildname, inputlang, outputlang) + orgoutput;
+                                    orgoutput = " [" + packetobject.Type43.Guildname + "]";
+                                packetobject.Type43.Guildname = Translate.GetTranslatedText(current_translator, packetobject.Type43.Guildname, inputlang, outputlang) + orgoutput;
                                 break;
                             // Both the event name and the event description are translated, each
                             // with its own original suffix.
@@ -332,8 +332,8 @@ namespace Habbo.Translate.Forms
                                     case 43:
                                         orgoutput = "";
                                         if (SQIncoming_OriginalChk.Checked)
-                                            orgoutput = " [" + room.Type42.Guildname + "]";
-                                        room.Type42.Guildname = Translate.GetTranslatedText(current_translator, room.Type42.Guildname, inputlang, outputlang) + orgoutput;
+                                            orgoutput = " [" + room.Type43.Guildname + "]";
+                                        room.Type43.Guildname = Translate.GetTranslatedText(current_translator, room.Type43.Guildname, inputlang, outputlang) + orgoutput;
                                         break;
                                     case 44:
                                         // Eventname
@@ -698,6 +698,25 @@ namespace Habbo.Translate.Forms
         #endregion End Incoming
 
         #region Outgoing
+
+        #region ConfirmChangeName
+        /// <summary>
+        /// Keeps the own user's name and its label in step when the user renames itself. The
+        /// packet is never blocked.
+        /// </summary>
+        private void OutConfirmChangeName(DataInterceptedEventArgs e)
+        {
+            FenreTro.HMessage.HMessage packetcopy = new FenreTro.HMessage.HMessage(e.Packet.ToBytes());
+            Task.Run(() => {
+                FenreTro.Packets.Objects.Outgoing.ConfirmChangeName packetobject = fenretro.PacketParser.OutConfirmChangeName(packetcopy);
+                Invoke((MethodInvoker)(() =>
+                {
+                    ownhabbo.Name = packetobject.NewUsername;
+                    lbl_currentuser.Text = packetobject.NewUsername;
+                }));
+            });
+        }
+        #endregion End ConfirmChangeName
 
         #region PostItSaveData
         /// <summary>

@@ -14,7 +14,6 @@ using FenreTro;
 using FenreTro.Controls;
 using FenreTro.HMessage;
 using FenreTro.Various;
-using FenreTro.Packets.Incoming;
 using FenreTro.Packets.Objects.Outgoing;
 
 using FenreTro.Packets.Objects.Incoming;
@@ -27,12 +26,6 @@ namespace Habbo.Translate.Forms
     [Module("QuareVan Habbo Translate", "Module for translate chat.")]
     public partial class HabboTranslateMainFrm : ExtensionForm
     {
-        /// <summary>
-        /// Passed as the options argument of every confirmation box. These boxes are raised from
-        /// pool threads with no owner window.
-        /// </summary>
-        private const MessageBoxOptions TopMost = (MessageBoxOptions)0x40000;
-
         /// <summary>
         /// Room chat handler, gated by the chat switch. It rewrites only the message field of the
         /// parsed packet and keeps the other fields as parsed.
@@ -79,7 +72,7 @@ namespace Habbo.Translate.Forms
                         // match the text shown. The dialog blocks only this pool thread, and the
                         // message is held until it is answered. On No the field keeps its original
                         // text, and the packet is still re-sent below.
-                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Message = Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput);
@@ -136,7 +129,7 @@ namespace Habbo.Translate.Forms
                     string message = pckt.UsernameMessage.Substring(pckt.UsernameMessage.IndexOf(' ') + 1);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, message, lInput, lOutput) + Environment.NewLine + "Original message: " + message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, message, lInput, lOutput) + Environment.NewLine + "Original message: " + message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             // The name is put back with exactly one space, so the rebuilt field
@@ -184,7 +177,7 @@ namespace Habbo.Translate.Forms
                     var pckt = fenretro.PacketParser.OutFriendPrivateMessage(packetcopy);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Message = Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput);
@@ -231,7 +224,7 @@ namespace Habbo.Translate.Forms
                     {
                         // A single Yes/No covers both the comment and its title. That takes four
                         // translation requests for the dialog and two more on Yes.
-                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Comment, lInput, lOutput) + " with translated title: " + Translate.GetTranslatedText(engine, pckt.CommentTitle, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Comment + " original title: " + pckt.CommentTitle, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Comment, lInput, lOutput) + " with translated title: " + Translate.GetTranslatedText(engine, pckt.CommentTitle, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Comment + " original title: " + pckt.CommentTitle, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             // The title is translated before the comment. Both are replaced
@@ -281,7 +274,7 @@ namespace Habbo.Translate.Forms
                     {
                         // The name and description are confirmed together. There is no way to
                         // accept one and keep the other.
-                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput)+ " with translated description: "+ Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name+ " original description: "+ pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput)+ " with translated description: "+ Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name+ " original description: "+ pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             // Both assignments run only on Yes. On No the packet is re-sent with
@@ -332,7 +325,7 @@ namespace Habbo.Translate.Forms
                     {
                         // As with room and guild edits, one answer applies to both guild name and
                         // description.
-                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Guildname, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Guilddescription, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Guildname + " original description: " + pckt.Guilddescription, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Guildname, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Guilddescription, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Guildname + " original description: " + pckt.Guilddescription, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Guildname = Translate.GetTranslatedText(engine, pckt.Guildname, lInput, lOutput);
@@ -378,7 +371,7 @@ namespace Habbo.Translate.Forms
                     var pckt = fenretro.PacketParser.OutSaveMotto(packetcopy);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Motto, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Motto, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Motto, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Motto, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Motto = Translate.GetTranslatedText(engine, pckt.Motto, lInput, lOutput);
@@ -422,7 +415,7 @@ namespace Habbo.Translate.Forms
                     var pckt = fenretro.PacketParser.OutRequestCreateRoom(packetcopy);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name + " original description: " + pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name + " original description: " + pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Name = Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput);
@@ -469,7 +462,7 @@ namespace Habbo.Translate.Forms
                     var pckt = fenretro.PacketParser.OutRoomSettingsSave(packetcopy);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name + " original description: " + pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name + " original description: " + pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Name = Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput);
@@ -488,7 +481,7 @@ namespace Habbo.Translate.Forms
                     {
                         if (this.SQOutgoing_OriginalChk.Checked)
                         {
-                            var res = MessageBox.Show("Send translated tag: " + Translate.GetTranslatedText(engine, tags.Tag, lInput, lOutput) + Environment.NewLine + "Original tag: " + tags.Tag, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                            var res = MessageBox.Show("Send translated tag: " + Translate.GetTranslatedText(engine, tags.Tag, lInput, lOutput) + Environment.NewLine + "Original tag: " + tags.Tag, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                             if (res == DialogResult.Yes)
                             {
                                 // The replacement happens on the shared tag object, so it survives
@@ -535,7 +528,7 @@ namespace Habbo.Translate.Forms
                     var pckt = fenretro.PacketParser.OutBuyRoomPromotion(packetcopy);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name + " original description: " + pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated name: " + Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput) + " with translated description: " + Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput) + Environment.NewLine + "Original name: " + pckt.Name + " original description: " + pckt.Description, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Name = Translate.GetTranslatedText(engine, pckt.Name, lInput, lOutput);
@@ -581,7 +574,7 @@ namespace Habbo.Translate.Forms
                     var pckt = fenretro.PacketParser.OutCatalogBuyItemAsGift(packetcopy);
                     if (this.SQOutgoing_OriginalChk.Checked)
                     {
-                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput) + Environment.NewLine + "Original message: " + pckt.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                         if (res == DialogResult.Yes)
                         {
                             pckt.Message = Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput);
@@ -642,7 +635,7 @@ namespace Habbo.Translate.Forms
                             {
                                 if (this.SQOutgoing_OriginalChk.Checked)
                                 {
-                                    var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, line, lInput, lOutput) + Environment.NewLine + "Original message: " + line, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                                    var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, line, lInput, lOutput) + Environment.NewLine + "Original message: " + line, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                                     if (res == DialogResult.Yes)
                                     {
                                         linesEdited.Add(Translate.GetTranslatedText(engine, line, lInput, lOutput));
@@ -673,7 +666,7 @@ namespace Habbo.Translate.Forms
                                 {
                                     if (this.SQOutgoing_OriginalChk.Checked)
                                     {
-                                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, lineSplit[0], lInput, lOutput) + Environment.NewLine + "Original message: " + lineSplit[0], "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, TopMost);
+                                        var res = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(engine, lineSplit[0], lInput, lOutput) + Environment.NewLine + "Original message: " + lineSplit[0], "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                                         if (res == DialogResult.Yes)
                                         {
                                             lineSplit[0] = Translate.GetTranslatedText(engine, lineSplit[0], lInput, lOutput);

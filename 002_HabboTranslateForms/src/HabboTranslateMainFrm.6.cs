@@ -1,19 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using DSharpPlus;
-using DSharpPlus.EventArgs;
 using FenreTro;
 using FenreTro.Controls;
-using FenreTro.Flash;
-using FenreTro.Habbo;
-using FenreTro.Items;
-using FenreTro.Messages.Formats;
-using FenreTro.Messages.Formats.Structure;
 using FenreTro.Objects;
 using FenreTro.Packets.Objects.Incoming;
 using FenreTro.Packets.Objects.Outgoing;
-using FenreTro.Packets.Parser;
 using Tangine;
 
 

@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Tangine;
 using Sulakore.Modules;
-using Habbo.Translate.Properties;
 using Sulakore.Communication;
 using Sulakore.Protocol;
 using Sulakore.Habbo.Web;
@@ -21,7 +20,6 @@ using FenreTro.Various;
 using FenreTro.Controls;
 using FenreTro;
 using FenreTro.Packets;
-using FenreTro.PacketEvents;
 using FenreTro.Packets.Objects.Incoming;
 using FenreTro.Packets.Objects.Outgoing;
 using FenreTro.Objects;
@@ -35,9 +33,19 @@ namespace Habbo.Translate.Forms
     public partial class HabboTranslateMainFrm : ExtensionForm
     {
         //Message box option to keep the box on top (MB_TOPMOST)
+        /// <summary>
+        /// Passed as the options argument of every confirmation box. These boxes are raised from
+        /// pool threads with no owner window.
+        /// </summary>
         private const MessageBoxOptions MessageBoxTopMost = (MessageBoxOptions)0x40000;
 
         //Core
+        /// <summary>
+        /// Every handler below follows one pattern. If its checkboxes are on, it copies the
+        /// incoming packet and blocks the original. A background task then parses the copy,
+        /// translates fields and sends the rebuilt packet to the client. Otherwise the packet
+        /// passes through untouched.
+        /// </summary>
         FenreTro.FenreTro fenretro = null;
 
         //Other Vars
@@ -52,7 +60,16 @@ namespace Habbo.Translate.Forms
         public bool _connected = false;
         public ChatForm Cchat = null;
         public AboutForm Cabout = null;
+        /// <summary>
+        /// Own user as last seen in a room list. RoomID holds the in-room index and is compared
+        /// against room packets. ID holds the entity Id and is compared against private messages
+        /// and forum posts.
+        /// </summary>
         private User ownhabbo = new User() { ID = -99999 };
+        /// <summary>
+        /// Entries are only added inside the delegate that InRoomUsers runs on the UI thread
+        /// through Invoke.
+        /// </summary>
         public SortableBindingList<User> users = new SortableBindingList<User>();
         private Room currentroom = new Room() { ID = 0 };
 
@@ -278,6 +295,40 @@ namespace Habbo.Translate.Forms
 
 
         ////Form Stuff
+        //Read an attribute of this module's assembly
+        public string GetAssemblyAttribute<T>(Func<T, string> value) where T : Attribute
+        {
+            T attribute = (T)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(T));
+            return value.Invoke(attribute);
+        }
+
+        /// <summary>
+        /// Reads {FENRETRO_UPDATE_URL}/HabboTranslate/version.txt: the newest version on its first
+        /// line and the address to open for it on the second.
+        /// </summary>
+        /// <returns>the address when the version is newer than this module's, else an empty string</returns>
+        public string CheckUpdateModule()
+        {
+            try
+            {
+                string url = Environment.GetEnvironmentVariable("FENRETRO_UPDATE_URL");
+                if (String.IsNullOrEmpty(url))
+                {
+                    return "";
+                }
+                using (System.Net.WebClient webClient = new System.Net.WebClient())
+                {
+                    string[] lines = webClient.DownloadString(url.TrimEnd('/') + "/HabboTranslate/version.txt").Split('\n');
+                    if (new Version(lines[0].Trim()) > typeof(HabboTranslateMainFrm).Assembly.GetName().Version)
+                    {
+                        return lines[1].Trim();
+                    }
+                }
+            }
+            catch (Exception) { }
+            return "";
+        }
+
         //Update check on start and load hash information label
         private void HabboTranslateMainFrm_Shown(object sender, EventArgs e)
         {

@@ -1,6 +1,7 @@
 namespace FenreTro.Packets.Objects.Incoming
 {
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// Incoming AddFloorItem message, as read by Parser.InAddFloorItem
@@ -28,6 +29,86 @@ namespace FenreTro.Packets.Objects.Incoming
         public int Unknown3 { get; set; }
         public int OwnerID { get; set; }
         public string Ownername { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InAddFloorItem reads them
+        /// </summary>
+        public string getStructure()
+        {
+            StringBuilder builder = new StringBuilder("{l}{hn:AddFloorItem}");
+            builder.Append("{i:" + ID + "}");
+            builder.Append("{i:" + Type + "}");
+            builder.Append("{i:" + PosX + "}");
+            builder.Append("{i:" + PosY + "}");
+            builder.Append("{i:" + Rotation + "}");
+            builder.Append("{s:" + PosZ + "}");
+            builder.Append("{s:" + Unknown1 + "}");
+            builder.Append("{i:" + ConnectedFurniID + "}");
+            builder.Append("{i:" + Subtype + "}");
+            // Subtype 4 and any value not listed here write nothing between the head and the tail.
+            switch (Subtype)
+            {
+                case 0:
+                    builder.Append("{s:" + Subtype0.ParamContent + "}");
+                    break;
+                case 1:
+                    builder.Append("{i:" + Subtype1.Params.Count + "}");
+                    foreach (AddFloorItem_Subtype1_Param param in Subtype1.Params)
+                    {
+                        builder.Append("{s:" + param.Name + "}");
+                        builder.Append("{s:" + param.Content + "}");
+                    }
+                    break;
+                case 2:
+                    builder.Append("{i:" + Subtype2.Params.Count + "}");
+                    foreach (AddFloorItem_Subtype2_Param param in Subtype2.Params)
+                    {
+                        builder.Append("{s:" + param.Content + "}");
+                    }
+                    break;
+                case 3:
+                    builder.Append("{s:" + Subtype3.Unknown1 + "}");
+                    builder.Append("{i:" + Subtype3.Unknown2 + "}");
+                    break;
+                case 5:
+                    builder.Append("{i:" + Subtype5.Params.Count + "}");
+                    foreach (AddFloorItem_Subtype5_Param param in Subtype5.Params)
+                    {
+                        builder.Append("{i:" + param.Content + "}");
+                    }
+                    break;
+                case 6:
+                    builder.Append("{s:" + Subtype6.Unknown1 + "}");
+                    builder.Append("{i:" + Subtype6.Unknown2 + "}");
+                    builder.Append("{i:" + Subtype6.Unknown3 + "}");
+                    builder.Append("{i:" + Subtype6.Params.Count + "}");
+                    foreach (AddFloorItem_Subtype6_Param param in Subtype6.Params)
+                    {
+                        builder.Append("{i:" + param.Content + "}");
+                        builder.Append("{i:" + param.Subparams.Count + "}");
+                        foreach (AddFloorItem_Subtype6_Param_Subparam subparam in param.Subparams)
+                        {
+                            builder.Append("{s:" + subparam.Content + "}");
+                        }
+                    }
+                    break;
+                case 7:
+                    builder.Append("{s:" + Subtype7.Unknown1 + "}");
+                    builder.Append("{i:" + Subtype7.Unknown2 + "}");
+                    builder.Append("{i:" + Subtype7.Unknown3 + "}");
+                    break;
+                case 256:
+                    builder.Append("{s:" + Subtype256.Unknown1 + "}");
+                    builder.Append("{i:" + Subtype256.Unknown2 + "}");
+                    builder.Append("{i:" + Subtype256.Unknown3 + "}");
+                    break;
+            }
+            builder.Append("{i:" + Unknown2 + "}");
+            builder.Append("{i:" + Unknown3 + "}");
+            builder.Append("{i:" + OwnerID + "}");
+            builder.Append("{s:" + Ownername + "}");
+            return builder.ToString();
+        }
     }
 
     public class AddFloorItem_Subtype0

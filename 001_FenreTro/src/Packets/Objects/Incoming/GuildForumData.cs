@@ -24,5 +24,32 @@ namespace FenreTro.Packets.Objects.Incoming
         public int Unknown12 { get; set; }
         public int Unknown13 { get; set; }
         public int Unknown14 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InGuildForumData reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:GuildForumData}"
+                + "{i:" + GuildID + "}"
+                + "{s:" + Guildname + "}"
+                + "{s:" + Guilddescription + "}"
+                + "{s:" + Unknown1 + "}"
+                + "{i:" + Unknown2 + "}"
+                + "{i:" + Unknown3 + "}"
+                + "{i:" + Unknown4 + "}"
+                + "{i:" + Unknown5 + "}"
+                + "{i:" + Unknown6 + "}"
+                + "{i:" + OwnerID + "}"
+                + "{s:" + Ownername + "}"
+                + "{i:" + Unknown7 + "}"
+                + "{i:" + Unknown8 + "}"
+                + "{i:" + Unknown9 + "}"
+                + "{i:" + Unknown10 + "}"
+                + "{i:" + Unknown11 + "}"
+                + "{i:" + Unknown12 + "}"
+                + "{i:" + Unknown13 + "}"
+                + "{i:" + Unknown14 + "}";
+        }
     }
 }

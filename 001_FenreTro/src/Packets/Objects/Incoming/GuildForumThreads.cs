@@ -1,6 +1,7 @@
 namespace FenreTro.Packets.Objects.Incoming
 {
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// Incoming GuildForumThreads message, as read by Parser.InGuildForumThreads
@@ -12,6 +13,49 @@ namespace FenreTro.Packets.Objects.Incoming
         public int ThreadsCount { get; set; }
         public int Unknown2 { get; set; }
         public List<GuildForumThreads_Thread> Threads { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InGuildForumThreads reads them
+        /// </summary>
+        public string getStructure()
+        {
+            StringBuilder builder = new StringBuilder("{l}{hn:GuildForumThreads}");
+            builder.Append("{i:" + GuildID + "}");
+            builder.Append("{i:" + Unknown1 + "}");
+            builder.Append("{i:" + Threads.Count + "}");
+            builder.Append("{i:" + Unknown2 + "}");
+            foreach (GuildForumThreads_Thread thread in Threads)
+            {
+                builder.Append("{i:" + thread.UserID + "}");
+                builder.Append("{s:" + thread.Username + "}");
+                builder.Append("{s:" + thread.Title + "}");
+                builder.Append("{b:" + (thread.Pinned ? "true" : "false") + "}");
+                builder.Append("{b:" + (thread.Locked ? "true" : "false") + "}");
+                builder.Append("{i:" + thread.SecondsSinceCreated + "}");
+                builder.Append("{i:" + thread.CommentsCount + "}");
+                builder.Append("{i:" + thread.UnreadCommentsCount + "}");
+                builder.Append("{i:" + thread.Unknown1 + "}");
+                builder.Append("{i:" + thread.LastCommentUserID + "}");
+                builder.Append("{s:" + thread.LastCommentUsername + "}");
+                builder.Append("{i:" + thread.SecondsSinceLastComment + "}");
+                builder.Append("{b:" + (thread.Unknown2 ? "true" : "false") + "}");
+                // The flag picks the tail: true writes Unknown3, false writes Unknown4.
+                if (thread.Unknown2)
+                {
+                    builder.Append("{i:" + thread.Unknown3.Unknown1 + "}");
+                    builder.Append("{s:" + thread.Unknown3.Unknown2 + "}");
+                    builder.Append("{i:" + thread.Unknown3.Unknown3 + "}");
+                }
+                else
+                {
+                    builder.Append("{i:" + thread.Unknown4.Unknown1 + "}");
+                    builder.Append("{s:" + thread.Unknown4.Unknown2 + "}");
+                    builder.Append("{i:" + thread.Unknown4.Unknown3 + "}");
+                    builder.Append("{i:" + thread.Unknown4.Unknown4 + "}");
+                }
+            }
+            return builder.ToString();
+        }
     }
 
     public class GuildForumThreads_Thread

@@ -1,6 +1,7 @@
 namespace FenreTro.Packets.Objects.Incoming
 {
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// Incoming GuildManage message, as read by Parser.InGuildManage
@@ -39,6 +40,52 @@ namespace FenreTro.Packets.Objects.Incoming
         public int FirstSymbolPosition { get; set; }
         public string Avatar { get; set; }
         public int Unknown8 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InGuildManage reads them
+        /// </summary>
+        public string getStructure()
+        {
+            StringBuilder builder = new StringBuilder("{l}{hn:GuildManage}");
+            builder.Append("{i:" + Headquarters.Count + "}");
+            foreach (GuildManage_Headerquarter headquarter in Headquarters)
+            {
+                builder.Append("{i:" + headquarter.RoomID + "}");
+                builder.Append("{s:" + headquarter.Roomname + "}");
+                builder.Append("{b:" + (headquarter.Unknown ? "true" : "false") + "}");
+            }
+            builder.Append("{b:" + (Unknown1 ? "true" : "false") + "}");
+            builder.Append("{i:" + ID + "}");
+            builder.Append("{s:" + Name + "}");
+            builder.Append("{s:" + Description + "}");
+            builder.Append("{i:" + Unknown2 + "}");
+            builder.Append("{i:" + Color1 + "}");
+            builder.Append("{i:" + Color2 + "}");
+            builder.Append("{i:" + Type + "}");
+            builder.Append("{i:" + Permissions + "}");
+            builder.Append("{b:" + (Unknown3 ? "true" : "false") + "}");
+            builder.Append("{b:" + (Unknown4 ? "true" : "false") + "}");
+            builder.Append("{b:" + (Unknown5 ? "true" : "false") + "}");
+            builder.Append("{i:" + Unknown6 + "}");
+            builder.Append("{i:" + BaseSymbol + "}");
+            builder.Append("{i:" + BaseColor + "}");
+            builder.Append("{i:" + Unknown7 + "}");
+            builder.Append("{i:" + FourthSymbol + "}");
+            builder.Append("{i:" + FourthSymbolColor + "}");
+            builder.Append("{i:" + FourthSymbolPosition + "}");
+            builder.Append("{i:" + ThirdSymbol + "}");
+            builder.Append("{i:" + ThirdSymbolColor + "}");
+            builder.Append("{i:" + ThirdSymbolPosition + "}");
+            builder.Append("{i:" + SecondSymbol + "}");
+            builder.Append("{i:" + SecondSymbolColor + "}");
+            builder.Append("{i:" + SecondSymbolPosition + "}");
+            builder.Append("{i:" + FirstSymbol + "}");
+            builder.Append("{i:" + FirstSymbolColor + "}");
+            builder.Append("{i:" + FirstSymbolPosition + "}");
+            builder.Append("{s:" + Avatar + "}");
+            builder.Append("{i:" + Unknown8 + "}");
+            return builder.ToString();
+        }
     }
 
     public class GuildManage_Headerquarter

@@ -24,5 +24,32 @@ namespace FenreTro.Packets.Objects.Incoming
         public bool Unknown9 { get; set; }
         public int Unknown10 { get; set; }
         public bool Unknown11 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InGuildOpen reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:GuildOpen}"
+                + "{i:" + ID + "}"
+                + "{b:" + (Unknown1 ? "true" : "false") + "}"
+                + "{i:" + Unknown2 + "}"
+                + "{s:" + Name + "}"
+                + "{s:" + Description + "}"
+                + "{s:" + Avatar + "}"
+                + "{i:" + RoomID + "}"
+                + "{s:" + Roomname + "}"
+                + "{i:" + Unknown3 + "}"
+                + "{i:" + Unknown4 + "}"
+                + "{b:" + (Unknown5 ? "true" : "false") + "}"
+                + "{s:" + CreationTimestamp + "}"
+                + "{b:" + (Unknown6 ? "true" : "false") + "}"
+                + "{b:" + (Unknown7 ? "true" : "false") + "}"
+                + "{s:" + Ownername + "}"
+                + "{b:" + (Unknown8 ? "true" : "false") + "}"
+                + "{b:" + (Unknown9 ? "true" : "false") + "}"
+                + "{i:" + Unknown10 + "}"
+                + "{b:" + (Unknown11 ? "true" : "false") + "}";
+        }
     }
 }

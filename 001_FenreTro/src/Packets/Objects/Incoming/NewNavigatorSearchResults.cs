@@ -1,6 +1,7 @@
 namespace FenreTro.Packets.Objects.Incoming
 {
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// Incoming NewNavigatorSearchResults message, as read by Parser.InNewNavigatorSearchResults
@@ -11,6 +12,102 @@ namespace FenreTro.Packets.Objects.Incoming
         public string SearchQuery { get; set; }
         public int CategoriesCount { get; set; }
         public List<NewNavigatorSearchResults_Category> Categories { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InNewNavigatorSearchResults reads them
+        /// </summary>
+        public string getStructure()
+        {
+            StringBuilder builder = new StringBuilder("{l}{hn:NewNavigatorSearchResults}");
+            builder.Append("{s:" + Section + "}");
+            builder.Append("{s:" + SearchQuery + "}");
+            builder.Append("{i:" + Categories.Count + "}");
+            foreach (NewNavigatorSearchResults_Category category in Categories)
+            {
+                builder.Append("{s:" + category.Unknown + "}");
+                builder.Append("{s:" + category.Name + "}");
+                builder.Append("{i:" + category.ShowMoreResultsOfCategory + "}");
+                builder.Append("{b:" + (category.CollapsedState ? "true" : "false") + "}");
+                builder.Append("{i:" + category.Displaymode + "}");
+                builder.Append("{i:" + category.Rooms.Count + "}");
+                foreach (NewNavigatorSearchResults_Category_Room room in category.Rooms)
+                {
+                    builder.Append("{i:" + room.ID + "}");
+                    builder.Append("{s:" + room.Name + "}");
+                    builder.Append("{i:" + room.OwnerID + "}");
+                    builder.Append("{s:" + room.Ownername + "}");
+                    builder.Append("{i:" + room.DoorState + "}");
+                    builder.Append("{i:" + room.Unknown2 + "}");
+                    builder.Append("{i:" + room.MaxUsers + "}");
+                    builder.Append("{s:" + room.Description + "}");
+                    builder.Append("{i:" + room.KickState + "}");
+                    builder.Append("{i:" + room.Unknown3 + "}");
+                    builder.Append("{i:" + room.Unknown4 + "}");
+                    builder.Append("{i:" + room.Category + "}");
+                    builder.Append("{i:" + room.Tags.Count + "}");
+                    foreach (NewNavigatorSearchResults_Category_Room_Tag tag in room.Tags)
+                    {
+                        builder.Append("{s:" + tag.Tag + "}");
+                    }
+                    builder.Append("{i:" + room.Type + "}");
+                    // Only the block that the room's type selects is written.
+                    switch (room.Type)
+                    {
+                        case 34:
+                            builder.Append("{i:" + room.Type34.GuildID + "}");
+                            builder.Append("{s:" + room.Type34.Guildname + "}");
+                            builder.Append("{s:" + room.Type34.Guildavatar + "}");
+                            break;
+                        case 41:
+                            builder.Append("{s:" + room.Type41.RoomImage + "}");
+                            break;
+                        case 42:
+                            builder.Append("{i:" + room.Type42.GuildID + "}");
+                            builder.Append("{s:" + room.Type42.Guildname + "}");
+                            builder.Append("{s:" + room.Type42.Guildavatar + "}");
+                            break;
+                        case 43:
+                            builder.Append("{s:" + room.Type43.RoomImage + "}");
+                            builder.Append("{i:" + room.Type43.GuildID + "}");
+                            builder.Append("{s:" + room.Type43.Guildname + "}");
+                            builder.Append("{s:" + room.Type43.Guildavatar + "}");
+                            break;
+                        case 44:
+                            builder.Append("{s:" + room.Type44.Eventname + "}");
+                            builder.Append("{s:" + room.Type44.Eventdescription + "}");
+                            builder.Append("{i:" + room.Type44.EventID + "}");
+                            break;
+                        case 46:
+                            builder.Append("{i:" + room.Type46.GuildID + "}");
+                            builder.Append("{s:" + room.Type46.Guildname + "}");
+                            builder.Append("{s:" + room.Type46.Guildavatar + "}");
+                            builder.Append("{s:" + room.Type46.Eventname + "}");
+                            builder.Append("{s:" + room.Type46.Eventdescription + "}");
+                            builder.Append("{i:" + room.Type46.EventID + "}");
+                            break;
+                        case 58:
+                            builder.Append("{i:" + room.Type58.GuildID + "}");
+                            builder.Append("{s:" + room.Type58.Guildname + "}");
+                            builder.Append("{s:" + room.Type58.Guildavatar + "}");
+                            break;
+                        case 60:
+                            builder.Append("{s:" + room.Type60.Eventname + "}");
+                            builder.Append("{s:" + room.Type60.Eventdescription + "}");
+                            builder.Append("{i:" + room.Type60.EventID + "}");
+                            break;
+                        case 62:
+                            builder.Append("{i:" + room.Type62.GuildID + "}");
+                            builder.Append("{s:" + room.Type62.Guildname + "}");
+                            builder.Append("{s:" + room.Type62.Guildavatar + "}");
+                            builder.Append("{s:" + room.Type62.Eventname + "}");
+                            builder.Append("{s:" + room.Type62.Eventdescription + "}");
+                            builder.Append("{i:" + room.Type62.EventID + "}");
+                            break;
+                    }
+                }
+            }
+            return builder.ToString();
+        }
     }
 
     public class NewNavigatorSearchResults_Category

@@ -1,6 +1,7 @@
 namespace FenreTro.Packets.Objects.Incoming
 {
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// Incoming RoomSettings message, as read by Parser.InRoomSettings
@@ -32,6 +33,43 @@ namespace FenreTro.Packets.Objects.Incoming
         public int MuteState { get; set; }
         public int KickState { get; set; }
         public int BanState { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InRoomSettings reads them
+        /// </summary>
+        public string getStructure()
+        {
+            StringBuilder builder = new StringBuilder("{l}{hn:RoomSettings}");
+            builder.Append("{i:" + ID + "}");
+            builder.Append("{s:" + Name + "}");
+            builder.Append("{s:" + Description + "}");
+            builder.Append("{i:" + DoorState + "}");
+            builder.Append("{i:" + Category + "}");
+            builder.Append("{i:" + MaxUsers + "}");
+            builder.Append("{i:" + Unknown + "}");
+            builder.Append("{i:" + Tags.Count + "}");
+            foreach (RoomSettings_Tag tag in Tags)
+            {
+                builder.Append("{s:" + tag.Tag + "}");
+            }
+            builder.Append("{i:" + TradeState + "}");
+            builder.Append("{i:" + AllowPets + "}");
+            builder.Append("{i:" + AllowOtherPetsToEat + "}");
+            builder.Append("{i:" + AllowMoveThoughUsers + "}");
+            builder.Append("{i:" + HCHideWalls + "}");
+            builder.Append("{i:" + HCWalltype + "}");
+            builder.Append("{i:" + HCFloortype + "}");
+            builder.Append("{i:" + HCChatmode + "}");
+            builder.Append("{i:" + HCBubbletype + "}");
+            builder.Append("{i:" + HCScrollSpeed + "}");
+            builder.Append("{i:" + HCChatDistance + "}");
+            builder.Append("{i:" + HCSpamProtection + "}");
+            builder.Append("{b:" + (NavigatorTopList ? "true" : "false") + "}");
+            builder.Append("{i:" + MuteState + "}");
+            builder.Append("{i:" + KickState + "}");
+            builder.Append("{i:" + BanState + "}");
+            return builder.ToString();
+        }
     }
 
     public class RoomSettings_Tag

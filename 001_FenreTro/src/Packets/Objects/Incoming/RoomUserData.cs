@@ -10,5 +10,18 @@ namespace FenreTro.Packets.Objects.Incoming
         public string Gender { get; set; }
         public string Motto { get; set; }
         public int Unknown { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InRoomUserData reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RoomUserData}"
+                + "{i:" + UserRoomID + "}"
+                + "{s:" + Figure + "}"
+                + "{s:" + Gender + "}"
+                + "{s:" + Motto + "}"
+                + "{i:" + Unknown + "}";
+        }
     }
 }

@@ -11,5 +11,19 @@ namespace FenreTro.Packets.Objects.Incoming
         public int BorderType { get; set; }
         public int Unknown2 { get; set; }
         public int Unknown3 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.InRoomUserTalk reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RoomUserTalk}"
+                + "{i:" + UserRoomID + "}"
+                + "{s:" + Message + "}"
+                + "{i:" + Unknown1 + "}"
+                + "{i:" + BorderType + "}"
+                + "{i:" + Unknown2 + "}"
+                + "{i:" + Unknown3 + "}";
+        }
     }
 }

@@ -12,5 +12,20 @@ namespace FenreTro.Packets.Objects.Outgoing
         public bool Unknown3 { get; set; }
         public string Description { get; set; }
         public int Category { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutBuyRoomPromotion reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:BuyRoomPromotion}"
+                + "{i:" + Unknown1 + "}"
+                + "{i:" + Unknown2 + "}"
+                + "{i:" + RoomID + "}"
+                + "{s:" + Name + "}"
+                + "{b:" + (Unknown3 ? "true" : "false") + "}"
+                + "{s:" + Description + "}"
+                + "{i:" + Category + "}";
+        }
     }
 }

@@ -14,5 +14,22 @@ namespace FenreTro.Packets.Objects.Outgoing
         public int GiftBox { get; set; }
         public int GiftBoxDecoration { get; set; }
         public bool Unknown2 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutCatalogBuyItemAsGift reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:CatalogBuyItemAsGift}"
+                + "{i:" + FurniID + "}"
+                + "{i:" + Furnitype + "}"
+                + "{s:" + Unknown1 + "}"
+                + "{s:" + ReceiverUsername + "}"
+                + "{s:" + Message + "}"
+                + "{i:" + Color + "}"
+                + "{i:" + GiftBox + "}"
+                + "{i:" + GiftBoxDecoration + "}"
+                + "{b:" + (Unknown2 ? "true" : "false") + "}";
+        }
     }
 }

@@ -9,5 +9,17 @@ namespace FenreTro.Packets.Objects.Outgoing
         public int CommentID { get; set; }
         public string CommentTitle { get; set; }
         public string Comment { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutGuildForumAddComment reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:GuildForumAddComment}"
+                + "{i:" + GuildID + "}"
+                + "{i:" + CommentID + "}"
+                + "{s:" + CommentTitle + "}"
+                + "{s:" + Comment + "}";
+        }
     }
 }

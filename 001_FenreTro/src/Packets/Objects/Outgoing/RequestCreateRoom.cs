@@ -11,5 +11,19 @@ namespace FenreTro.Packets.Objects.Outgoing
         public int Unknown1 { get; set; }
         public int Unknown2 { get; set; }
         public int Unknown3 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutRequestCreateRoom reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RequestCreateRoom}"
+                + "{s:" + Name + "}"
+                + "{s:" + Description + "}"
+                + "{s:" + Model + "}"
+                + "{i:" + Unknown1 + "}"
+                + "{i:" + Unknown2 + "}"
+                + "{i:" + Unknown3 + "}";
+        }
     }
 }

@@ -24,5 +24,32 @@ namespace FenreTro.Packets.Objects.Outgoing
         public int Unknown13 { get; set; }
         public int Unknown14 { get; set; }
         public int Unknown15 { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutRequestGuildBuy reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RequestGuildBuy}"
+                + "{s:" + Guildname + "}"
+                + "{s:" + Guilddescription + "}"
+                + "{i:" + GuildID + "}"
+                + "{s:" + Message + "}"
+                + "{i:" + Unknown1 + "}"
+                + "{i:" + Unknown2 + "}"
+                + "{i:" + Unknown3 + "}"
+                + "{i:" + Unknown4 + "}"
+                + "{i:" + Unknown5 + "}"
+                + "{i:" + Unknown6 + "}"
+                + "{i:" + Unknown7 + "}"
+                + "{i:" + Unknown8 + "}"
+                + "{i:" + Unknown9 + "}"
+                + "{i:" + Unknown10 + "}"
+                + "{i:" + Unknown11 + "}"
+                + "{i:" + Unknown12 + "}"
+                + "{i:" + Unknown13 + "}"
+                + "{i:" + Unknown14 + "}"
+                + "{i:" + Unknown15 + "}";
+        }
     }
 }

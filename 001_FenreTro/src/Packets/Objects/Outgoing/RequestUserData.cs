@@ -5,5 +5,12 @@ namespace FenreTro.Packets.Objects.Outgoing
     /// </summary>
     public class RequestUserData
     {
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutRequestUserData reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RequestUserData}";
+        }
     }
 }

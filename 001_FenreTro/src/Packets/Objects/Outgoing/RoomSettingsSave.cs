@@ -1,6 +1,7 @@
 namespace FenreTro.Packets.Objects.Outgoing
 {
     using System.Collections.Generic;
+    using System.Text;
 
     /// <summary>
     /// Outgoing RoomSettingsSave message, as read by Parser.OutRoomSettingsSave
@@ -32,6 +33,43 @@ namespace FenreTro.Packets.Objects.Outgoing
         public int HCChatDistance { get; set; }
         public int HCSpamProtection { get; set; }
         public bool NavigatorTopList { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutRoomSettingsSave reads them
+        /// </summary>
+        public string getStructure()
+        {
+            StringBuilder builder = new StringBuilder("{l}{hn:RoomSettingsSave}");
+            builder.Append("{i:" + ID + "}");
+            builder.Append("{s:" + Name + "}");
+            builder.Append("{s:" + Description + "}");
+            builder.Append("{i:" + DoorState + "}");
+            builder.Append("{s:" + Password + "}");
+            builder.Append("{i:" + MaxUsers + "}");
+            builder.Append("{i:" + Category + "}");
+            builder.Append("{i:" + Tags.Count + "}");
+            foreach (RoomSettingsSave_Tag tag in Tags)
+            {
+                builder.Append("{s:" + tag.Tag + "}");
+            }
+            builder.Append("{i:" + TradeState + "}");
+            builder.Append("{b:" + (AllowPets ? "true" : "false") + "}");
+            builder.Append("{b:" + (AllowOtherPetsToEat ? "true" : "false") + "}");
+            builder.Append("{b:" + (AllowMoveThoughUsers ? "true" : "false") + "}");
+            builder.Append("{b:" + (HCHideWalls ? "true" : "false") + "}");
+            builder.Append("{i:" + HCWalltype + "}");
+            builder.Append("{i:" + HCFloortype + "}");
+            builder.Append("{i:" + MuteState + "}");
+            builder.Append("{i:" + KickState + "}");
+            builder.Append("{i:" + BanState + "}");
+            builder.Append("{i:" + HCChatmode + "}");
+            builder.Append("{i:" + HCBubbletype + "}");
+            builder.Append("{i:" + HCScrollSpeed + "}");
+            builder.Append("{i:" + HCChatDistance + "}");
+            builder.Append("{i:" + HCSpamProtection + "}");
+            builder.Append("{b:" + (NavigatorTopList ? "true" : "false") + "}");
+            return builder.ToString();
+        }
     }
 
     public class RoomSettingsSave_Tag

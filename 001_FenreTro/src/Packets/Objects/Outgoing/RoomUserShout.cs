@@ -7,5 +7,15 @@ namespace FenreTro.Packets.Objects.Outgoing
     {
         public string Message { get; set; }
         public int Bordertype { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutRoomUserShout reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RoomUserShout}"
+                + "{s:" + Message + "}"
+                + "{i:" + Bordertype + "}";
+        }
     }
 }

@@ -7,5 +7,15 @@ namespace FenreTro.Packets.Objects.Outgoing
     {
         public string UsernameMessage { get; set; }
         public int Bordertype { get; set; }
+
+        /// <summary>
+        /// Packet text of this message, its fields in the order Parser.OutRoomUserWhisper reads them
+        /// </summary>
+        public string getStructure()
+        {
+            return "{l}{hn:RoomUserWhisper}"
+                + "{s:" + UsernameMessage + "}"
+                + "{i:" + Bordertype + "}";
+        }
     }
 }
