@@ -301,6 +301,7 @@ namespace FenreTro.HabboAPI
                     Uri uri = new Uri(String.Format("{0}", _hotelurl));
                     StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                     string input = reader.ReadToEnd();
+                    reader.Close();
                     // This takes the first setCookie('name', 'value', ...) call found in the page.
                     // For example, "setCookie('k1', 'abc', 7)" gives _cookie = "k1=abc". Later
                     // requests send it verbatim as the cookie header.
@@ -338,6 +339,7 @@ namespace FenreTro.HabboAPI
                 Uri uri = new Uri(String.Format("{0}/api/public/achievements/{1}", _hotelurl, uniqueId));
                 StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixJSON(result);
                 // Backslash escapes are filtered by fixJSON first. Any download or parse failure
                 // gives an empty list.
@@ -365,6 +367,7 @@ namespace FenreTro.HabboAPI
                 Uri uri = new Uri(String.Format("{0}/extradata/public/photos", _hotelurl));
                 StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixJSON(result);
                 SortableBindingList<Photo> resultParsed = JsonConvert.DeserializeObject<SortableBindingList<Photo>>(result);
 
@@ -406,6 +409,7 @@ namespace FenreTro.HabboAPI
                 Uri uri = new Uri(String.Format("{0}/api/public/users/{1}/profile", _hotelurl, uniqueId));
                 StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixJSON(result);
                 Profile resultParsed = JsonConvert.DeserializeObject<Profile>(result);
                 return resultParsed;
@@ -435,6 +439,7 @@ namespace FenreTro.HabboAPI
                 Uri uri = new Uri(String.Format("{0}/api/public/users?name={1}", _hotelurl, name));
                 StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixJSON(result);
                 User resultParsed = JsonConvert.DeserializeObject<User>(result);
                 return resultParsed;
@@ -460,6 +465,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", _cookie);
                 StreamReader reader = new StreamReader(webClient.OpenRead(_productdataurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixJSON(result);
 
                 SortableBindingList<Productdata> locaProductdata = new SortableBindingList<Productdata>();
@@ -541,6 +547,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", "foo=bar");
                 StreamReader reader = new StreamReader(webClient.OpenRead(_furnidataurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixXML(result);
                 _furnidata = result;
                 XDocument doc = XDocument.Parse(result);
@@ -783,6 +790,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", "foo=bar");
                 StreamReader reader = new StreamReader(webClient.OpenRead(_furnidataurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixXML(result);
                 _furnidata = result;
                 XmlDocument xmlDoc = new XmlDocument();
@@ -953,6 +961,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", "foo=bar");
                 StreamReader reader = new StreamReader(webClient.OpenRead(_effectmapurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixXML(result);
                 _effectmap = result;
                 XmlDocument xmlDoc = new XmlDocument();
@@ -1041,6 +1050,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", "foo=bar");
                 StreamReader reader = new StreamReader(webClient.OpenRead(_figuremapurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixXML(result);
                 _figuremap = result;
                 XmlDocument xmlDoc = new XmlDocument();
@@ -1145,6 +1155,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", "foo=bar");
                 StreamReader reader = new StreamReader(webClient.OpenRead(_figuredataurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 result = fixXML(result);
                 _figuredata = result;
                 XmlDocument xmlDoc = new XmlDocument();
@@ -1460,6 +1471,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", _cookie);
                 StreamReader reader = new StreamReader(webClient.OpenRead(_externaltextsurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 _externaltexts = result;
 
                 SortableBindingList<ExternalFlashText> returnValue = new SortableBindingList<ExternalFlashText>();
@@ -1535,6 +1547,7 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("cookie", _cookie);
                 StreamReader reader = new StreamReader(webClient.OpenRead(_externalvariablesurl));
                 string result = reader.ReadToEnd();
+                reader.Close();
                 _externalvariables = result;
 
                 SortableBindingList<ExternalVariable> returnValue = new SortableBindingList<ExternalVariable>();
