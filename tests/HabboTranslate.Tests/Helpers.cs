@@ -107,7 +107,7 @@ namespace HabboTranslate.Tests
     /// </summary>
     public static class Dialogs
     {
-        public static List<string> Answer(DialogResult answer, Action action)
+        public static List<string> Answer(DialogResult answer, Action action, Action<Form> fill = null)
         {
             List<string> captions = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -117,6 +117,7 @@ namespace HabboTranslate.Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
                     {
                         captions.Add(form.Text);
+                        fill?.Invoke(form);
                         form.DialogResult = answer;
                     }
                 };
