@@ -1,7 +1,8 @@
 // Stand-in for the outside web servers that the project calls, on 127.0.0.1 (port 80, or the port
 // given as the first argument): Google's and DeepL's translation endpoints, each answered by
 // Debian's apertium (spa-eng, eng-spa), and, for every other GET, the file at that path under
-// stubs/www/ (the update server and the hotel website). It prints each request line.
+// stubs/www/ (the update server and the hotel website; for a folder, its index.json). It prints
+// each request line.
 using System;
 using System.Collections.Specialized;
 using System.Diagnostics;
@@ -70,6 +71,8 @@ namespace WebStandIn
             else
             {
                 string file = Path.GetFullPath(Path.Combine(_www, Uri.UnescapeDataString(path).TrimStart('/')));
+                if (Directory.Exists(file))
+                    file = Path.Combine(file, "index.json");
                 if (file.StartsWith(_www) && File.Exists(file))
                     Send(context, 200, File.ReadAllBytes(file));
                 else

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
@@ -26,19 +27,19 @@ namespace HabboTranslate.Tests
         public HabboTranslateMainFrm Form { get; private set; }
         public TestConnection Connection { get; } = new TestConnection { TotalIncoming = 0 };
         public TestListener Web { get; }
-        public bool ServeHashes { get; set; } = true;
+        public string Hashes { get; set; }
 
         public static ushort In(string name) => (ushort)(1001 + Array.IndexOf(InNames, name));
         public static ushort Out(string name) => (ushort)(2001 + Array.IndexOf(OutNames, name));
 
         public ModuleHost()
         {
-            string hashes = string.Join("\n", InNames.Select(name => "Incoming\t" + name + "\th" + In(name)).Concat(OutNames.Select(name => "Outgoing\t" + name + "\th" + Out(name))));
+            Hashes = string.Join("\n", InNames.Select(name => "Incoming\t" + name + "\th" + In(name)).Concat(OutNames.Select(name => "Outgoing\t" + name + "\th" + Out(name))));
             Web = new TestListener((request, body) =>
             {
                 switch (request.Url.AbsolutePath)
                 {
-                    case "/localhost@30000/hashes.hash": return ServeHashes ? (200, hashes) : (404, "");
+                    case "/localhost@30000/hashes.hash": return Hashes == null ? (404, "") : (200, Hashes);
                     case "/HabboTranslate/version.txt": return (200, "1.1.0\nhttp://127.0.0.1/update\n");
                     case "/translate_a/single": return (200, "[[[\"G(" + request.QueryString["q"] + ")\",\"\"]]]");
                     case "/v2/translate": return (200, "{\"translations\":[{\"text\":\"D(" + HttpUtility.ParseQueryString(body)["text"] + ")\"}]}");
@@ -65,6 +66,25 @@ namespace HabboTranslate.Tests
         public T Do<T>(Func<T> function) => (T)Form.Invoke(function);
 
         public void Do(Action action) => Form.Invoke(action);
+
+        /// <summary>
+        /// Runs an action on the window's thread and answers the modal boxes it raises.
+        /// </summary>
+        public List<string> Answer(DialogResult answer, Action action, Action<Form> fill = null) => Do(() => Dialogs.Answer(answer, action, fill));
+
+        /// <summary>
+        /// Clicks a control the way the mouse does, through its wired events.
+        /// </summary>
+        public List<string> Click(Control control, DialogResult answer = DialogResult.OK, Action<Form> fill = null)
+        {
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo onMouseClick = typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            return Answer(answer, () =>
+            {
+                onClick.Invoke(control, new object[] { EventArgs.Empty });
+                onMouseClick.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+            }, fill);
+        }
 
         public T Find<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
 

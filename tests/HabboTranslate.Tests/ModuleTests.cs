@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -159,6 +160,101 @@ namespace HabboTranslate.Tests
                 host.Settle();
                 Assert.Empty(host.Form.users);
                 Assert.Equal("No Roomdetails found - Reload room!", host.Form.lbl_roomdetails.Text);
+            }
+        }
+    
+        [Fact]
+        public void SetOwnUser_FindsTheUserInTheRoom_OrWarns()
+        {
+            using (ModuleHost host = new ModuleHost())
+            {
+                Button button = host.Find<Button>("SQSetOwnUserBtn");
+                Assert.Equal(new[] { "Warning" }, host.Answer(DialogResult.OK, button.PerformClick));
+
+                host.Connect();
+                host.Incoming("RoomUsers", "{i:2}" + Unit(11, "yo", 4) + Unit(12, "otro", 5));
+                host.Settle();
+                Action<Form> type(string name) => form => { foreach (TextBox box in form.Controls.Find("InputTextBox", true)) box.Text = name; };
+
+                Assert.Equal(new[] { "Own user", "Warning" }, host.Answer(DialogResult.OK, button.PerformClick, type("nadie")));
+                Assert.Equal("Not set yet!", host.Form.lbl_currentuser.Text);
+                Assert.Equal(new[] { "Own user" }, host.Answer(DialogResult.OK, button.PerformClick, type("otro")));
+                Assert.Equal("otro", host.Form.lbl_currentuser.Text);
+                Assert.Equal(Color.Green, host.Form.lbl_currentuser.ForeColor);
+            }
+        }
+
+        [Fact]
+        public void LabelClicks_RequestUserDataReloadTheRoomAndUpdateTheHashes()
+        {
+            using (ModuleHost host = new ModuleHost())
+            {
+                Assert.Equal(new[] { "Warning" }, host.Click(host.Form.lbl_currentuser));
+                host.Connect();
+                host.Settle();
+
+                host.Click(host.Form.lbl_currentuser);
+                Assert.Equal(ModuleHost.Out("RequestUserData"), host.Sent(host.Connection.ToServer, 1, packet => packet.Header));
+
+                host.Click(host.Form.lbl_roomdetails);
+                Assert.Equal(ModuleHost.Out("RequestRoomLoad"), host.Sent(host.Connection.ToServer, 2, packet => packet.Header));
+
+                Assert.Empty(host.Click(host.Form.lbl_hashes));
+                host.Hashes += "\nIncoming\tNewMessage\th999";
+                Assert.Equal(new[] { "Update hashes?" }, host.Click(host.Form.lbl_hashes, DialogResult.Yes));
+                Assert.Equal(host.Hashes, System.IO.File.ReadAllText(host.Form.hotelDir + "hashes.hash"));
+            }
+        }
+
+        [Fact]
+        public void NoHashesFile_WarnsAndLeavesTheModuleWithoutTriggers()
+        {
+            using (ModuleHost host = new ModuleHost { })
+            {
+                host.Hashes = null;
+                host.Connection.TotalIncoming = 1;
+                Sulakore.Communication.DataInterceptedEventArgs e = new Sulakore.Communication.DataInterceptedEventArgs(new Sulakore.Protocol.HMessage("{l}{u:1001}{i:4}{s:hola}{i:0}{i:0}{i:0}{i:0}", Sulakore.Protocol.HDestination.Client));
+
+                Assert.Equal(new[] { "Warning" }, host.Answer(DialogResult.OK, () => host.Form.HandleIncoming(e)));
+                Assert.Equal("No hashes.hash file found!", host.Form.lbl_hashes.Text);
+                Assert.False(e.IsBlocked);
+                host.Settle();
+                Assert.Empty(host.Connection.ToServer);
+            }
+        }
+
+        [Fact]
+        public void MenusAndOptions_ShowTheWindowsAndChangeTheForm()
+        {
+            using (ModuleHost host = new ModuleHost())
+            {
+                host.Connect();
+                host.Incoming("RoomUsers", "{i:2}" + Unit(11, "yo", 4) + Unit(12, "otro", 5));
+                host.Settle();
+
+                host.Do(() => ((ToolStripMenuItem)host.Form.MainMenuStrip.Items[0]).PerformClick());
+                Assert.True(host.Form.Cchat.Visible);
+                Assert.Equal(2, host.Do(() => host.Form.Cchat.Controls.OfType<DataGridView>().Single().Rows.Count));
+                host.Do(() => host.Form.Cchat.Close());
+                Assert.False(host.Form.Cchat.Visible);
+                Assert.False(host.Form.Cchat.IsDisposed);
+
+                host.Do(() => ((ToolStripMenuItem)host.Form.MainMenuStrip.Items[1]).PerformClick());
+                Assert.Contains("QuareVan Habbo Translate", host.Form.Cabout.Controls[0].Text);
+                Assert.Contains("Authors: Sample Author, DrariTor", host.Form.Cabout.Controls[0].Text);
+
+                host.Do(() => host.Find<CheckBox>("chk_stayontop").Checked = true);
+                Assert.True(host.Do(() => host.Form.TopMost));
+
+                host.Do(() => host.Find<CheckBox>("SQIncoming_AutoChk").Checked = true);
+                Assert.False(host.Find<ComboBox>("SQIncoming_InputLangCb").Enabled);
+                Assert.True(host.Find<ComboBox>("SQOutgoing_InputLangCb").Enabled);
+
+                host.Do(() => host.Find<RadioButton>("rad_google").Checked = true);
+                Assert.Equal(149, host.Find<ComboBox>("SQOutgoing_OutputLangCb").Items.Count);
+                Assert.Equal("Afrikaans", host.Find<ComboBox>("SQOutgoing_OutputLangCb").Text);
+                host.Do(() => host.Find<RadioButton>("rad_deepl").Checked = true);
+                Assert.Equal(7, host.Find<ComboBox>("SQOutgoing_OutputLangCb").Items.Count);
             }
         }
     }

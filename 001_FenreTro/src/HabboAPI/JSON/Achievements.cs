@@ -5,5 +5,7 @@ namespace FenreTro.HabboAPI.JSON
     /// </summary>
     public class Achievements
     {
+        public string Name { get; set; }
+        public int Level { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace FenreTro.HabboAPI.JSON
     /// </summary>
     public class User
     {
+        public string UniqueId { get; set; }
+        public string Name { get; set; }
+        public string Motto { get; set; }
     }
 }
