@@ -45,7 +45,6 @@ namespace Sulakore.Protocol
         private readonly byte[] _data;
 
         public ushort Header { get; }
-        public HDestination Destination { get; }
         public int Position { get; set; }
 
         public HMessage(byte[] data)
@@ -58,7 +57,6 @@ namespace Sulakore.Protocol
         public HMessage(string packet, HDestination destination)
             : this(Parse(packet))
         {
-            Destination = destination;
         }
 
         public int ReadInteger()
@@ -91,11 +89,6 @@ namespace Sulakore.Protocol
         public byte[] ToBytes()
         {
             return (byte[])_data.Clone();
-        }
-
-        public override string ToString()
-        {
-            return ToString(_data);
         }
 
         /// <summary>
