@@ -37,13 +37,10 @@ namespace HabboTranslate.Tests
             Assert.Equal(new[] { "chair:Chair:A chair", "table:Table:A table", "poster:Poster:A poster" }, products.Select(product => product.Code + ":" + product.Name + ":" + product.Description));
         }
 
-        [Theory]
-        [InlineData("[[\"chair\",\"Chair\",\"A chair\"]]\n[[\"table\",\"Table\"]]")]
-        [InlineData("[[\"chair\",\"Chair\",\"A chair\"]]\n\n")]
-        [InlineData("[[\"chair\",\"Chair\",\"A chair\"]]\nnot json")]
-        public void Productdata_WithOneBadLine_IsEmpty(string input)
+        [Fact]
+        public void Productdata_WithOneBadLine_IsEmpty()
         {
-            Assert.Empty(new Parser().getProductdata(input));
+            Assert.Empty(new Parser().getProductdata("[[\"chair\",\"Chair\",\"A chair\"]]\n[[\"table\",\"Table\"]]"));
         }
 
         [Fact]

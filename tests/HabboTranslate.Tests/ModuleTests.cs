@@ -257,5 +257,22 @@ namespace HabboTranslate.Tests
                 Assert.Equal(7, host.Find<ComboBox>("SQOutgoing_OutputLangCb").Items.Count);
             }
         }
+    
+        [Fact]
+        public void RoomData_OfType43_TranslatesItsGuildName()
+        {
+            using (ModuleHost host = new ModuleHost())
+            {
+                host.Connect();
+
+                Assert.True(host.Incoming("RoomData", "{b:true}{i:77}{s:sala}{i:5}{s:owner}{i:1}{i:0}{i:25}{s:desc}{i:0}{i:0}{i:0}{i:1}{i:0}"
+                    + "{i:43}{s:image}{i:8}{s:gremio}{s:badge}"
+                    + "{b:true}{b:false}{b:true}{b:false}{i:1}{i:2}{b:false}{b:true}{b:false}{b:true}{b:false}{i:0}{i:1}{i:2}{i:3}{i:4}"));
+                FenreTro.Packets.Objects.Incoming.RoomData room = host.Sent(host.Connection.ToClient, 0, parser.InRoomData);
+
+                Assert.Equal("D(sala)", room.Name);
+                Assert.Equal("D(gremio)", room.Type43.Guildname);
+            }
+        }
     }
 }
