@@ -163,6 +163,21 @@ namespace HabboTranslate.Tests
         }
 
         [Fact]
+        public void Constructor_GivesAWwwVariablesAddressWithoutSchemeHttp()
+        {
+            using (TestListener hotel = new TestListener((request, body) => (200, "hotel.name=Test")))
+            using (ExtensionForm form = Fixtures.Form(new TestConnection()))
+            {
+                form.ModifyGameData(new HGameData(new Dictionary<string, string> { ["external.variables.txt"] = hotel.Url.Substring("http:".Length) + "/www/variables" }));
+
+                Parser parser = new Parser(form);
+
+                Assert.Equal(hotel.Url + "/www/variables", parser._externalvariablesurl);
+                Assert.Equal("/www/variables", hotel.Requests[0].Request.Url.AbsolutePath);
+            }
+        }
+
+        [Fact]
         public void PublicApi_AsksTheHotelAddress_AndGivesNullOrEmptyOnAFailure()
         {
             Dictionary<string, string> files = new Dictionary<string, string>
@@ -170,7 +185,7 @@ namespace HabboTranslate.Tests
                 ["/api/public/users"] = "{\"uniqueId\":\"user-1\",\"name\":\"Tester\",\"motto\":\"hi\"}",
                 ["/api/public/users/user-1/profile"] = "{\"user\":{\"name\":\"Tester\"},\"friends\":[{\"name\":\"Helper\"}]}",
                 ["/api/public/achievements/user-1"] = "[{\"name\":\"Login\",\"level\":2},{\"name\":\"RoomEntry\",\"level\":1}]",
-                ["/extradata/public/photos"] = "[{\"url\":\"//127.0.0.1/1.png\",\"previewUrl\":\"http://127.0.0.1/1s.png\"}]"
+                ["/extradata/public/photos"] = "[{\"url\":\"//127.0.0.1/1.png\",\"previewUrl\":\"http:\\/\\/127.0.0.1\\/1s.png\"}]"
             };
             using (TestListener hotel = new TestListener((request, body) => files.TryGetValue(request.Url.AbsolutePath, out string text) ? (200, text) : (404, "")))
             {

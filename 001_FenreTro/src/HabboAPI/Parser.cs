@@ -91,6 +91,18 @@ namespace FenreTro.HabboAPI
                 }
                 else
                 {
+                    // A www address with no scheme, such as "//www.hotel/...", gets http first.
+                    if (!(_externalvariablesurl.StartsWith("https://") || _externalvariablesurl.StartsWith("http://")))
+                    {
+                        if (_externalvariablesurl.StartsWith("//"))
+                        {
+                            _externalvariablesurl = String.Format("http:{0}", _externalvariablesurl);
+                        }
+                        else
+                        {
+                            _externalvariablesurl = String.Format("http://{0}", _externalvariablesurl);
+                        }
+                    }
                     Uri uri = new Uri(_externalvariablesurl);
                     _hotelurl = uri.Scheme + Uri.SchemeDelimiter + uri.Host;
                 }
@@ -435,8 +447,8 @@ namespace FenreTro.HabboAPI
                 webClient.Headers.Add("accept-language", "en");
                 webClient.Headers.Add("user-agent", "Mozilla/5.0 (iPad; U; CPU OS 3_2 like Mac OS X; en-us) AppleWebKit/531.21.10 (KHTML, like Gecko) Version/4.0.4 Mobile/7B334b Safari/531.21.102011-10-16 20:23:10");
                 webClient.Headers.Add("cookie", _cookie);
-                // The name is put into the query string as given.
-                Uri uri = new Uri(String.Format("{0}/api/public/users?name={1}", _hotelurl, name));
+                // The name is escaped for the query string.
+                Uri uri = new Uri(String.Format("{0}/api/public/users?name={1}", _hotelurl, Uri.EscapeDataString(name)));
                 StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                 string result = reader.ReadToEnd();
                 reader.Close();
@@ -1803,7 +1815,9 @@ namespace FenreTro.HabboAPI
         }
         private string fixJSON(string input)
         {
-            input = Regex.Replace(input, @"\\([^b,^f,^n,^r,^t,^u,^"",^\\ ])", string.Empty);
+            // An escaped backslash is kept as it is. Any other escaped character outside the set,
+            // such as "\/", loses its backslash and keeps the character.
+            input = Regex.Replace(input, @"(\\\\)|\\([^b,^f,^n,^r,^t,^u,^"",^\\ ])", "$1$2");
             return input;
         }
         private string fixXML(string input)
