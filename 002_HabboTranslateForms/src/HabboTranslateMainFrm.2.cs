@@ -40,8 +40,8 @@ namespace Habbo.Translate.Forms
             if (SQChat_ActiveChk.Checked && SQIncoming_ActiveChk.Checked)
             {
                 // The service call runs here so the handler does not wait for it. The original is
-                // already blocked, so if anything in this task throws, nothing is sent and the
-                // client never gets this whisper.
+                // already blocked, so if anything in this task throws, the original whisper is sent
+                // on as it came.
                 Task.Run(() =>
                 {
                     string InputLang = (SQIncoming_InputLangCb.SelectedItem as ComboboxItem).Value.ToString();
@@ -80,7 +80,7 @@ namespace Habbo.Translate.Forms
                     // Runs on every branch, including the own-user one; skipping it would drop the
                     // blocked whisper.
                     fenretro.PacketFunctions.SendToClientAsync(msgget.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -120,7 +120,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(msgget.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -313,7 +313,7 @@ namespace Habbo.Translate.Forms
                     // The rebuilt list replaces the blocked one and is sent even when no entry
                     // changed.
                     fenretro.PacketFunctions.SendToClientAsync(roomusers.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy2.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
 
                 e.IsBlocked = true;
             }
@@ -370,7 +370,7 @@ namespace Habbo.Translate.Forms
                     packetgrab.ColorMessage = packetgrab.ColorMessage.Split(' ')[0] + " " + Text;
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -413,7 +413,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(msgget.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
 
                 e.IsBlocked = true;
             }
@@ -460,7 +460,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -499,7 +499,7 @@ namespace Habbo.Translate.Forms
                     packetgrab.Guilddescription = Translate.GetTranslatedText(translator, packetgrab.Guilddescription, InputLang, OutputLang) + outputoriginal;
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -542,7 +542,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -578,7 +578,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -626,7 +626,7 @@ namespace Habbo.Translate.Forms
                     packetgrab.Roomname = Translate.GetTranslatedText(translator, packetgrab.Roomname, InputLang, OutputLang) + outputoriginal;
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -676,7 +676,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -724,7 +724,7 @@ namespace Habbo.Translate.Forms
                     }
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }

@@ -42,7 +42,7 @@ namespace Habbo.Translate.Forms
                 {
                         // Both language boxes need a selected item for this cast and
                         // Value.ToString() to succeed. They run on the worker thread, and any
-                        // failure here ends the task before anything is sent.
+                        // failure here ends the task, and the original is sent on instead.
                         string inputlang = ((ComboboxItem)SQIncoming_InputLangCb.SelectedItem).Value.ToString();
                         string outputlang = ((ComboboxItem)SQIncoming_OutputLangCb.SelectedItem).Value.ToString();
                         // The translator is "deepl" unless the Google radio button is checked.
@@ -203,10 +203,10 @@ namespace Habbo.Translate.Forms
                         // Guild
 
                         fenretro.PacketFunctions.SendToClientAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 // The original packet is blocked at once while translation is still running. The
-                // client only sees the room data when the task sends the rebuilt packet, and
-                // nothing is sent if the task stops before that call.
+                // client only sees the room data when the task sends the rebuilt packet, or the
+                // original if the task stops before that call.
                 e.IsBlocked = true;
             }
         }
@@ -259,7 +259,7 @@ namespace Habbo.Translate.Forms
                         }
                         // The whole floor item list is sent back even when no message was found.
                         fenretro.PacketFunctions.SendToClientAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -416,7 +416,7 @@ namespace Habbo.Translate.Forms
                             }
                         }
                         fenretro.PacketFunctions.SendToClientAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -488,7 +488,7 @@ namespace Habbo.Translate.Forms
                             packetobject.Settings = string.Join('\r'.ToString(), newdialogsettings);
                         }
                         fenretro.PacketFunctions.SendToClientAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -538,7 +538,7 @@ namespace Habbo.Translate.Forms
                         }
 
                         fenretro.PacketFunctions.SendToClientAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -689,8 +689,11 @@ namespace Habbo.Translate.Forms
                     Typing = "",
                 };
 
-                lbl_currentuser.Text = ownhabbo.Name;
-                lbl_currentuser.ForeColor = Color.Green;
+                Invoke((MethodInvoker)(() =>
+                {
+                    lbl_currentuser.Text = ownhabbo.Name;
+                    lbl_currentuser.ForeColor = Color.Green;
+                }));
             });
         }
         #endregion End UserData
@@ -775,9 +778,9 @@ namespace Habbo.Translate.Forms
                         // line count.
                         packetobject.Content = string.Join(Environment.NewLine, finalcontentnewline);
                         fenretro.PacketFunctions.SendToServerAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 // The original save is dropped, and only the rebuilt packet from the task reaches
-                // the server.
+                // the server, or the original if the task fails.
                 e.IsBlocked = true;
             }
         }
@@ -824,9 +827,9 @@ namespace Habbo.Translate.Forms
                         }
                         // The rebuilt message goes to the server whether or not it was translated.
                         fenretro.PacketFunctions.SendToServerAsync(packetobject.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 // The original chat packet is dropped, and only the one sent by the task reaches
-                // the server.
+                // the server, or the original if the task fails.
                 e.IsBlocked = true;
             }
         }

@@ -43,7 +43,7 @@ namespace Habbo.Translate.Forms
                 {
                     // The controls are read on the pool thread when the task runs, not when the
                     // packet was caught. If no item is selected, the cast yields null and Value
-                    // throws, so the message is lost.
+                    // throws, so the message goes on untranslated.
                     string lInput = (this.SQOutgoing_InputLangCb.SelectedItem as ComboboxItem).Value.ToString();
                     string lOutput = (this.SQOutgoing_OutputLangCb.SelectedItem as ComboboxItem).Value.ToString();
                     // Auto-detect is spelled differently per engine: "auto" for google, an empty
@@ -85,10 +85,10 @@ namespace Habbo.Translate.Forms
                     // This send always happens once the original is blocked, whether the text was
                     // translated or not.
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
-                // The original is blocked here while the task is still running, and the task alone
-                // sends a replacement. If the task throws (no language selected, a failed
-                // translation, a parse error), nothing reaches the server for this message.
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
+                // The original is blocked here while the task is still running, and the task sends
+                // a replacement. If the task throws (no language selected, a parse error), the
+                // original goes on to the server as it came.
                 e.IsBlocked = true;
             }
         }
@@ -142,7 +142,7 @@ namespace Habbo.Translate.Forms
                         pckt.UsernameMessage = username + " " + Translate.GetTranslatedText(engine, message, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 // Same ordering as the other handlers: the block is set right after the task is
                 // queued, not after it finishes.
                 e.IsBlocked = true;
@@ -188,7 +188,7 @@ namespace Habbo.Translate.Forms
                         pckt.Message = Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -239,7 +239,7 @@ namespace Habbo.Translate.Forms
                         pckt.Comment = Translate.GetTranslatedText(engine, pckt.Comment, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -289,7 +289,7 @@ namespace Habbo.Translate.Forms
                         pckt.Description = Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -338,7 +338,7 @@ namespace Habbo.Translate.Forms
                         pckt.Guilddescription = Translate.GetTranslatedText(engine, pckt.Guilddescription, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -382,7 +382,7 @@ namespace Habbo.Translate.Forms
                         pckt.Motto = Translate.GetTranslatedText(engine, pckt.Motto, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -428,7 +428,7 @@ namespace Habbo.Translate.Forms
                         pckt.Description = Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -495,7 +495,7 @@ namespace Habbo.Translate.Forms
                         }
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -541,7 +541,7 @@ namespace Habbo.Translate.Forms
                         pckt.Description = Translate.GetTranslatedText(engine, pckt.Description, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -585,7 +585,7 @@ namespace Habbo.Translate.Forms
                         pckt.Message = Translate.GetTranslatedText(engine, pckt.Message, lInput, lOutput);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }
@@ -688,7 +688,7 @@ namespace Habbo.Translate.Forms
                         pckt.Settings = string.Join('\r'.ToString(), linesEdited);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }

@@ -118,7 +118,8 @@ namespace Habbo.Translate.Forms
             // Returns before any packet is built, so nothing is sent while disconnected.
             if (!connected)
             {
-                MessageBox.Show(new Form() { TopMost = true }, "Please connect to a hotel first!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, new MessageBoxDefaultButton(), (MessageBoxOptions)0x40000);
+                using Form owner = new Form() { TopMost = true };
+                MessageBox.Show(owner, "Please connect to a hotel first!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, new MessageBoxDefaultButton(), (MessageBoxOptions)0x40000);
                 return;
             }
 

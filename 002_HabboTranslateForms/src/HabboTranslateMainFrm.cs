@@ -43,8 +43,8 @@ namespace Habbo.Translate.Forms
         /// <summary>
         /// Every handler below follows one pattern. If its checkboxes are on, it copies the
         /// incoming packet and blocks the original. A background task then parses the copy,
-        /// translates fields and sends the rebuilt packet to the client. Otherwise the packet
-        /// passes through untouched.
+        /// translates fields and sends the rebuilt packet to the client; if the task fails, the
+        /// original is sent on as it came. Otherwise the packet passes through untouched.
         /// </summary>
         FenreTro.FenreTro fenretro = null;
 
@@ -184,7 +184,8 @@ namespace Habbo.Translate.Forms
                             {
                                 if (!fenretro.Update.GetNewFile(fenretro.HashesFilepath, "default", "hashes.hash"))
                                 {
-                                    MessageBox.Show(new Form { TopMost = true }, "No hashes.hash file found: " + fenretro.HashesFilepath, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
+                                    using Form owner = new Form { TopMost = true };
+                                    MessageBox.Show(owner, "No hashes.hash file found: " + fenretro.HashesFilepath, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                                     lbl_hashes.Text = "No hashes.hash file found!";
                                     lbl_hashes.ForeColor = Color.Red;
                                     // This is reached only when every source failed. The module
@@ -452,7 +453,8 @@ namespace Habbo.Translate.Forms
                 // they finish.
                 if (fenretro.Update.CheckUpdateFile(fenretro.HashesFilepath, hotelId, "hashes.hash"))
                 {
-                    DialogResult result = MessageBox.Show(new Form { TopMost = true }, "Update for hashes detected! I recommend you to update them before using the extension. Do you want to update the hashes now?",
+                    using Form owner = new Form { TopMost = true };
+                    DialogResult result = MessageBox.Show(owner, "Update for hashes detected! I recommend you to update them before using the extension. Do you want to update the hashes now?",
                         "Update hashes?", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                     if (result == DialogResult.Yes)
                     {
@@ -489,15 +491,22 @@ namespace Habbo.Translate.Forms
         {
             // The same check as the label click, run in the background at connect so the label
             // shows the hashes status without a click.
+            // The check runs on the worker's thread; the label is set on the UI thread.
             if (fenretro.Update.CheckUpdateFile(fenretro.HashesFilepath, hotelId, "hashes.hash"))
             {
-                lbl_hashes.Text = "Update for Hashes found!";
-                lbl_hashes.ForeColor = Color.Red;
+                Invoke((MethodInvoker)(() =>
+                {
+                    lbl_hashes.Text = "Update for Hashes found!";
+                    lbl_hashes.ForeColor = Color.Red;
+                }));
             }
             else
             {
-                lbl_hashes.Text = " Hashes are up to date  ";
-                lbl_hashes.ForeColor = Color.Green;
+                Invoke((MethodInvoker)(() =>
+                {
+                    lbl_hashes.Text = " Hashes are up to date  ";
+                    lbl_hashes.ForeColor = Color.Green;
+                }));
             }
         }
 
@@ -645,7 +654,7 @@ namespace Habbo.Translate.Forms
                     }
                     //modify packet    
                     fenretro.PacketFunctions.SendToClientAsync(roomUserTalk.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 // The original is blocked at once, before the task finishes. The rebuilt message
                 // arrives later, so packets that follow can reach the client before it.
                 e.IsBlocked = true;
@@ -694,7 +703,7 @@ namespace Habbo.Translate.Forms
                     }
                     //modify packet    
                     fenretro.PacketFunctions.SendToClientAsync(roomUserShout.getStructure());
-                });
+                }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
                 e.IsBlocked = true;
             }
         }

@@ -30,13 +30,25 @@ namespace HabboTranslate.Tests
         {
             using (ModuleHost host = new ModuleHost())
             {
-                host.Connect();
-                host.Settle();
+                // The labels that the background steps set must be set on the window's thread.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    host.Connect();
+                    host.Settle();
+                    host.Incoming("UserData", "{i:11}{s:yo}{s:hd}{s:M}{s:motto}{s:}{b:false}{i:0}{i:0}{i:0}{b:false}{s:}{b:false}{b:false}");
+                    host.Settle();
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
 
                 Assert.Equal("QuareVan Habbo Translate [Module for translate chat.] v1.0.0.0 - Connected to: localhost:30000", host.Do(() => host.Form.Text));
                 Assert.Equal(ModuleHost.Out("RequestUserData"), host.Sent(host.Connection.ToServer, 0, packet => packet.Header));
                 Assert.True(System.IO.File.Exists(host.Form.hotelDir + "hashes.hash"));
                 Assert.Equal(" Hashes are up to date  ", host.Do(() => host.Form.lbl_hashes.Text));
+                Assert.Equal(new[] { Color.Green, Color.Green }, host.Do(() => new[] { host.Form.lbl_hashes.ForeColor, host.Form.lbl_currentuser.ForeColor }));
                 Assert.True(host.Incoming("RoomUserTalk", "{i:4}{s:hola}{i:0}{i:0}{i:0}{i:0}"));
             }
         }
@@ -71,6 +83,22 @@ namespace HabboTranslate.Tests
             }
         }
     
+        [Fact]
+        public void FailedTranslation_SendsTheOriginalOn()
+        {
+            using (ModuleHost host = new ModuleHost())
+            {
+                host.Connect();
+                host.Do(() => host.Find<ComboBox>("SQIncoming_InputLangCb").SelectedIndex = -1);
+                host.Do(() => host.Find<CheckBox>("SQOutgoing_ActiveChk").Checked = true);
+
+                Assert.True(host.Incoming("RoomUserTalk", "{i:4}{s:hola}{i:0}{i:18}{i:0}{i:0}"));
+                Assert.Equal("hola", host.Sent(host.Connection.ToClient, 0, parser.InRoomUserTalk).Message);
+                Assert.True(host.Outgoing("RoomUserShout", "{s:hello}"));
+                Assert.Equal(new FenreTro.HMessage.HMessage("{l}{u:" + ModuleHost.Out("RoomUserShout") + "}{s:hello}", Sulakore.Protocol.HDestination.Server).ToBytes(), host.Sent(host.Connection.ToServer, 1, packet => packet.ToBytes()));
+            }
+        }
+
         [Fact]
         public void Chat_IsTranslatedBothWays_WithTheOriginalBoxAndTheChosenService()
         {
