@@ -355,8 +355,7 @@ namespace FenreTro.HabboAPI
                 result = fixJSON(result);
                 // Backslash escapes are filtered by fixJSON first. Any download or parse failure
                 // gives an empty list.
-                SortableBindingList<Achievements> resultParsed = JsonConvert.DeserializeObject<SortableBindingList<Achievements>>(result);
-                return resultParsed;
+                return JsonConvert.DeserializeObject<SortableBindingList<Achievements>>(result);
             }
             catch (Exception)
             {
@@ -423,8 +422,7 @@ namespace FenreTro.HabboAPI
                 string result = reader.ReadToEnd();
                 reader.Close();
                 result = fixJSON(result);
-                Profile resultParsed = JsonConvert.DeserializeObject<Profile>(result);
-                return resultParsed;
+                return JsonConvert.DeserializeObject<Profile>(result);
             }
             catch (Exception)
             {
@@ -453,8 +451,7 @@ namespace FenreTro.HabboAPI
                 string result = reader.ReadToEnd();
                 reader.Close();
                 result = fixJSON(result);
-                User resultParsed = JsonConvert.DeserializeObject<User>(result);
-                return resultParsed;
+                return JsonConvert.DeserializeObject<User>(result);
             }
             catch (Exception)
             {
@@ -480,7 +477,7 @@ namespace FenreTro.HabboAPI
                 reader.Close();
                 result = fixJSON(result);
 
-                SortableBindingList<Productdata> locaProductdata = new SortableBindingList<Productdata>();
+                SortableBindingList<Productdata> productdata = new SortableBindingList<Productdata>();
                 // Each line must parse as a JSON array of arrays with at least three entries per
                 // inner array. One malformed line or a short entry throws, and the catch then
                 // returns an empty list for the whole file.
@@ -492,7 +489,7 @@ namespace FenreTro.HabboAPI
                     JArray json = JsonConvert.DeserializeObject<JArray>(data.Replace("\t", "").Replace("\" ", "\""));
                     foreach (JToken c in json)
                     {
-                        locaProductdata.Add(new Productdata
+                        productdata.Add(new Productdata
                         {
                             Code = c[0].ToString(),
                             Name = c[1].ToString(),
@@ -500,7 +497,7 @@ namespace FenreTro.HabboAPI
                         });
                     }
                 }
-                return locaProductdata;
+                return productdata;
             }
             catch (Exception)
             {
@@ -517,7 +514,7 @@ namespace FenreTro.HabboAPI
             {
                 input = fixJSON(input);
 
-                SortableBindingList<Productdata> locaProductdata = new SortableBindingList<Productdata>();
+                SortableBindingList<Productdata> productdata = new SortableBindingList<Productdata>();
                 foreach (String data in new LineReader(() => new StringReader(input)))
                 {
                     // This is the same line normalisation as in the downloading overload.
@@ -525,7 +522,7 @@ namespace FenreTro.HabboAPI
                     Console.Out.WriteLine(String.Join(",", json));
                     foreach (JToken c in json)
                     {
-                        locaProductdata.Add(new Productdata
+                        productdata.Add(new Productdata
                         {
                             Code = c[0].ToString(),
                             Name = c[1].ToString(),
@@ -533,7 +530,7 @@ namespace FenreTro.HabboAPI
                         });
                     }
                 }
-                return locaProductdata;
+                return productdata;
             }
             catch (Exception)
             {
