@@ -587,7 +587,7 @@ namespace FenreTro.Packets {
             // The guild fields come only after the whole headquarters list. The list's length is
             // known only from its count, so it must be read in full first.
             bool unknown1 = packet.ReadBoolean();
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             string name = packet.ReadString();
             string description = packet.ReadString();
             int unknown2 = packet.ReadInteger();
@@ -622,7 +622,7 @@ namespace FenreTro.Packets {
                 HeadquartersCount = headquartersCount,
                 Headquarters = headquarters,
                 Unknown1 = unknown1,
-                ID = iD,
+                ID = id,
                 Name = name,
                 Description = description,
                 Unknown2 = unknown2,
@@ -660,11 +660,11 @@ namespace FenreTro.Packets {
             int roomOwnersCount = packet.ReadInteger();
             List<RoomFloorItems_RoomOwner> roomOwners = new List<RoomFloorItems_RoomOwner>();
             for (int i = 0; i < roomOwnersCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string username = packet.ReadString();
                 roomOwners.Add(
                     new RoomFloorItems_RoomOwner() {
-                        ID = iD,
+                        ID = id,
                         Username = username
                     }
                 );
@@ -672,7 +672,7 @@ namespace FenreTro.Packets {
             int furnisCount = packet.ReadInteger();
             List<RoomFloorItems_Furni> furnis = new List<RoomFloorItems_Furni>();
             for (int i = 0; i < furnisCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 int type = packet.ReadInteger();
                 int posX = packet.ReadInteger();
                 int posY = packet.ReadInteger();
@@ -810,7 +810,7 @@ namespace FenreTro.Packets {
                 int ownerID = packet.ReadInteger();
                 furnis.Add(
                     new RoomFloorItems_Furni() {
-                        ID = iD,
+                        ID = id,
                         Type = type,
                         PosX = posX,
                         PosY = posY,
@@ -845,7 +845,7 @@ namespace FenreTro.Packets {
         /// trailing field.
         /// </summary>
         public AddFloorItem InAddFloorItem(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             int type = packet.ReadInteger();
             int posX = packet.ReadInteger();
             int posY = packet.ReadInteger();
@@ -967,7 +967,7 @@ namespace FenreTro.Packets {
             // owner's name after the owner id.
             string ownername = packet.ReadString();
             return new AddFloorItem() {
-                ID = iD,
+                ID = id,
                 Type = type,
                 PosX = posX,
                 PosY = posY,
@@ -1003,7 +1003,7 @@ namespace FenreTro.Packets {
         /// Same layout as one furni entry of InRoomFloorItems.
         /// </summary>
         public FloorItemUpdate InFloorItemUpdate(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             int type = packet.ReadInteger();
             int posX = packet.ReadInteger();
             int posY = packet.ReadInteger();
@@ -1123,7 +1123,7 @@ namespace FenreTro.Packets {
             // No owner name follows here, unlike InAddFloorItem.
             int ownerID = packet.ReadInteger();
             return new FloorItemUpdate() {
-                ID = iD,
+                ID = id,
                 Type = type,
                 PosX = posX,
                 PosY = posY,
@@ -1163,11 +1163,11 @@ namespace FenreTro.Packets {
             int roomOwnersCount = packet.ReadInteger();
             List<RoomWallItems_RoomOwner> roomOwners = new List<RoomWallItems_RoomOwner>();
             for (int i = 0; i < roomOwnersCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string username = packet.ReadString();
                 roomOwners.Add(
                     new RoomWallItems_RoomOwner() {
-                        ID = iD,
+                        ID = id,
                         Username = username
                     }
                 );
@@ -1177,7 +1177,7 @@ namespace FenreTro.Packets {
             for (int i = 0; i < furnisCount; i++) {
                 // Wall item ids are strings here, while floor item ids in InRoomFloorItems are
                 // integers. The position also stays the raw string.
-                string iD = packet.ReadString();
+                string id = packet.ReadString();
                 int type = packet.ReadInteger();
                 string position = packet.ReadString();
                 string details = packet.ReadString();
@@ -1186,7 +1186,7 @@ namespace FenreTro.Packets {
                 int ownerID = packet.ReadInteger();
                 furnis.Add(
                     new RoomWallItems_Furni() {
-                        ID = iD,
+                        ID = id,
                         Type = type,
                         Position = position,
                         Details = details,
@@ -1243,7 +1243,7 @@ namespace FenreTro.Packets {
         /// </summary>
         public RoomData InRoomData(HMessage.HMessage packet) {
             bool unknown1 = packet.ReadBoolean();
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             string name = packet.ReadString();
             int ownerID = packet.ReadInteger();
             string ownername = packet.ReadString();
@@ -1425,7 +1425,7 @@ namespace FenreTro.Packets {
             bool usersCanMute = packet.ReadBoolean();
             bool usersCanPickFurnis = packet.ReadBoolean();
             bool usersHaveRights = packet.ReadBoolean();
-            bool unknown1_ = packet.ReadBoolean();
+            bool unknown13 = packet.ReadBoolean();
             int chatmode = packet.ReadInteger();
             int bubbletype = packet.ReadInteger();
             int scrollSpeed = packet.ReadInteger();
@@ -1433,7 +1433,7 @@ namespace FenreTro.Packets {
             int spamProtection = packet.ReadInteger();
             return new RoomData() {
                 Unknown1 = unknown1,
-                ID = iD,
+                ID = id,
                 Name = name,
                 OwnerID = ownerID,
                 Ownername = ownername,
@@ -1470,7 +1470,7 @@ namespace FenreTro.Packets {
                 Unknown10 = usersCanMute,
                 Unknown11 = usersCanPickFurnis,
                 Unknown12 = usersHaveRights,
-                Unknown13 = unknown1_,
+                Unknown13 = unknown13,
                 Chatmode = chatmode,
                 Bubbletype = bubbletype,
                 ScrollSpeed = scrollSpeed,
@@ -1482,7 +1482,7 @@ namespace FenreTro.Packets {
         /// The settings are read in a fixed order, with one counted tag list.
         /// </summary>
         public RoomSettings InRoomSettings(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             string name = packet.ReadString();
             string description = packet.ReadString();
             int doorState = packet.ReadInteger();
@@ -1523,7 +1523,7 @@ namespace FenreTro.Packets {
             int kickState = packet.ReadInteger();
             int banState = packet.ReadInteger();
             return new RoomSettings() {
-                ID = iD,
+                ID = id,
                 Name = name,
                 Description = description,
                 DoorState = doorState,
@@ -1569,7 +1569,7 @@ namespace FenreTro.Packets {
                 int roomsCount = packet.ReadInteger();
                 List<NewNavigatorSearchResults_Category_Room> rooms = new List<NewNavigatorSearchResults_Category_Room>();
                 for (int x = 0; x < roomsCount; x++) {
-                    int iD = packet.ReadInteger();
+                    int id = packet.ReadInteger();
                     string name1 = packet.ReadString();
                     int ownerID = packet.ReadInteger();
                     string ownername = packet.ReadString();
@@ -1731,7 +1731,7 @@ namespace FenreTro.Packets {
                     }
                     rooms.Add(
                         new NewNavigatorSearchResults_Category_Room() {
-                            ID = iD,
+                            ID = id,
                             Name = name1,
                             OwnerID = ownerID,
                             Ownername = ownername,
@@ -1781,11 +1781,11 @@ namespace FenreTro.Packets {
             };
         }
         public BotSettings InBotSettings(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             int settingsID = packet.ReadInteger();
             string settings = packet.ReadString();
             return new BotSettings() {
-                ID = iD,
+                ID = id,
                 SettingsID = settingsID,
                 Settings = settings
             };
@@ -2098,7 +2098,7 @@ namespace FenreTro.Packets {
             int friendsCount = packet.ReadInteger();
             List<Friends_Friend> friendsList = new List<Friends_Friend>();
             for (int i = 0; i < friendsCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string name = packet.ReadString();
                 int unknown3 = packet.ReadInteger();
                 bool unknown4 = packet.ReadBoolean();
@@ -2114,7 +2114,7 @@ namespace FenreTro.Packets {
                 bool unknown12 = packet.ReadBoolean();
                 friendsList.Add(
                     new Friends_Friend() {
-                        ID = iD,
+                        ID = id,
                         Name = name,
                         Unknown1 = unknown3,
                         Unknown2 = unknown4,
@@ -2271,12 +2271,12 @@ namespace FenreTro.Packets {
             int friendRequestsCount = packet.ReadInteger();
             List<LoadFriendRequests_FriendRequest> friendRequests = new List<LoadFriendRequests_FriendRequest>();
             for (int i = 0; i < friendRequestsCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string name = packet.ReadString();
                 string figure = packet.ReadString();
                 friendRequests.Add(
                     new LoadFriendRequests_FriendRequest() {
-                        ID = iD,
+                        ID = id,
                         Name = name,
                         Figure = figure
                     }
@@ -2327,7 +2327,7 @@ namespace FenreTro.Packets {
             };
         }
         public TargetedOffer InTargetedOffer(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             int unknown1 = packet.ReadInteger();
             string name = packet.ReadString();
             string unknown2 = packet.ReadString();
@@ -2353,9 +2353,9 @@ namespace FenreTro.Packets {
                 );
             }
             // All fixed fields are stored by position as Unknown1 to Unknown14, including the ones
-            // read into iD and name.
+            // read into id and name.
             return new TargetedOffer() {
-                Unknown1 = iD,
+                Unknown1 = id,
                 Unknown2 = unknown1,
                 Unknown3 = name,
                 Unknown4 = unknown2,
@@ -2481,11 +2481,11 @@ namespace FenreTro.Packets {
             int badgesCount = packet.ReadInteger();
             List<RoomUsersGuildBadges_Badge> badges = new List<RoomUsersGuildBadges_Badge>();
             for (int i = 0; i < badgesCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string avatar = packet.ReadString();
                 badges.Add(
                     new RoomUsersGuildBadges_Badge() {
-                        ID = iD,
+                        ID = id,
                         Avatar = avatar
                     }
                 );
@@ -2615,7 +2615,7 @@ namespace FenreTro.Packets {
             List<UpdateFriend_Friend> friends = new List<UpdateFriend_Friend>();
             for (int i = 0; i < friendsUpdateCount; i++) {
                 int unknown1 = packet.ReadInteger();
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string name = packet.ReadString();
                 int unknown2 = packet.ReadInteger();
                 bool online = packet.ReadBoolean();
@@ -2632,7 +2632,7 @@ namespace FenreTro.Packets {
                 friends.Add(
                     new UpdateFriend_Friend() {
                         Unknown1 = unknown1,
-                        ID = iD,
+                        ID = id,
                         Name = name,
                         Unknown2 = unknown2,
                         Online = online,
@@ -2664,7 +2664,7 @@ namespace FenreTro.Packets {
         /// A counted list of rooms sits between the profile head and the last-login value.
         /// </summary>
         public UserProfile InUserProfile(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             string name = packet.ReadString();
             string figure = packet.ReadString();
             string motto = packet.ReadString();
@@ -2676,7 +2676,7 @@ namespace FenreTro.Packets {
             int roomsCount = packet.ReadInteger();
             List<UserProfile_Room> rooms = new List<UserProfile_Room>();
             for (int i = 0; i < roomsCount; i++) {
-                int iD1 = packet.ReadInteger();
+                int id1 = packet.ReadInteger();
                 string name1 = packet.ReadString();
                 string roomAvatar = packet.ReadString();
                 string stringColor1 = packet.ReadString();
@@ -2686,7 +2686,7 @@ namespace FenreTro.Packets {
                 bool unknown3 = packet.ReadBoolean();
                 rooms.Add(
                     new UserProfile_Room() {
-                        ID = iD1,
+                        ID = id1,
                         Name = name1,
                         Avatar = roomAvatar,
                         Color1 = stringColor1,
@@ -2702,7 +2702,7 @@ namespace FenreTro.Packets {
             int lastLoginSecs = packet.ReadInteger();
             bool unknown_ = packet.ReadBoolean();
             return new UserProfile() {
-                ID = iD,
+                ID = id,
                 Name = name,
                 Figure = figure,
                 Motto = motto,
@@ -2721,27 +2721,27 @@ namespace FenreTro.Packets {
         /// The profile's id comes before the friend count.
         /// </summary>
         public ProfileFriends InProfileFriends(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             int friendsCount = packet.ReadInteger();
             List<ProfileFriends_Friend> friends = new List<ProfileFriends_Friend>();
             for (int i = 0; i < friendsCount; i++) {
                 int position = packet.ReadInteger();
                 int others = packet.ReadInteger();
-                int iD1 = packet.ReadInteger();
+                int id1 = packet.ReadInteger();
                 string name = packet.ReadString();
                 string figure = packet.ReadString();
                 friends.Add(
                     new ProfileFriends_Friend() {
                         Position = position,
                         Others = others,
-                        ID = iD1,
+                        ID = id1,
                         Name = name,
                         Figure = figure
                     }
                 );
             }
             return new ProfileFriends() {
-                ID = iD,
+                ID = id,
                 FriendsCount = friendsCount,
                 Friends = friends
             };
@@ -2751,7 +2751,7 @@ namespace FenreTro.Packets {
         /// the entries.
         /// </summary>
         public GuildMembers InGuildMembers(HMessage.HMessage packet) {
-            int iD = packet.ReadInteger();
+            int id = packet.ReadInteger();
             string name = packet.ReadString();
             int unknown1 = packet.ReadInteger();
             string avatar = packet.ReadString();
@@ -2761,14 +2761,14 @@ namespace FenreTro.Packets {
             // membersCount, not allMembers, bounds this loop.
             for (int i = 0; i < membersCount; i++) {
                 int type = packet.ReadInteger();
-                int iD1 = packet.ReadInteger();
+                int id1 = packet.ReadInteger();
                 string name1 = packet.ReadString();
                 string figure = packet.ReadString();
                 string joined = packet.ReadString();
                 members.Add(
                     new GuildMembers_Member() {
                         Type = type,
-                        ID = iD1,
+                        ID = id1,
                         Name = name1,
                         Figure = figure,
                         Joined = joined
@@ -2782,7 +2782,7 @@ namespace FenreTro.Packets {
             int showAdminsOnly = packet.ReadInteger();
             string searchQuery = packet.ReadString();
             return new GuildMembers() {
-                ID = iD,
+                ID = id,
                 Name = name,
                 Unknown1 = unknown1,
                 Avatar = avatar,
@@ -2827,11 +2827,11 @@ namespace FenreTro.Packets {
             List<JukeBoxPlayList_Track> tracks = new List<JukeBoxPlayList_Track>();
             for (int i = 0; i < tracksCount; i++) {
                 int unknown1 = packet.ReadInteger();
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 tracks.Add(
                     new JukeBoxPlayList_Track() {
                         Unknown = unknown1,
-                        ID = iD
+                        ID = id
                     }
                 );
             }
@@ -2855,7 +2855,7 @@ namespace FenreTro.Packets {
             int tracksCount = packet.ReadInteger();
             List<JukeBoxTrackData_Track> tracks = new List<JukeBoxTrackData_Track>();
             for (int i = 0; i < tracksCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 string code = packet.ReadString();
                 string name = packet.ReadString();
                 string data = packet.ReadString();
@@ -2863,7 +2863,7 @@ namespace FenreTro.Packets {
                 string publishername = packet.ReadString();
                 tracks.Add(
                     new JukeBoxTrackData_Track() {
-                        ID = iD,
+                        ID = id,
                         Code = code,
                         Name = name,
                         Data = data,
@@ -3479,10 +3479,10 @@ namespace FenreTro.Packets {
             int tracksCount = packet.ReadInteger();
             List<JukeBoxRequestTrackData_Track> tracks = new List<JukeBoxRequestTrackData_Track>();
             for (int i = 0; i < tracksCount; i++) {
-                int iD = packet.ReadInteger();
+                int id = packet.ReadInteger();
                 tracks.Add(
                     new JukeBoxRequestTrackData_Track() {
-                        ID = iD
+                        ID = id
                     }
                 );
             }
