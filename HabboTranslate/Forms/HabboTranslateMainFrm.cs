@@ -633,10 +633,10 @@ namespace Habbo.Translate.Forms
                     {
                         inputLangCode = "";
                     }
-                    string whichOne = "deepl";
+                    string translator = "deepl";
                     if (rad_google.Checked)
                     {
-                        whichOne = "google";
+                        translator = "google";
                     }
                     FenreTro.Packets.Objects.Incoming.RoomUserTalk roomUserTalk = fenretro.PacketParser.InRoomUserTalk(packetcopy);
                     // The own user's messages are not translated but are still resent below,
@@ -650,7 +650,7 @@ namespace Habbo.Translate.Forms
                             // "hola" becomes "hello [hola]".
                             addString = " [" + roomUserTalk.Message + "]";
                         }
-                        roomUserTalk.Message = FenreTro.Various.Translate.GetTranslatedText(whichOne, roomUserTalk.Message, inputLangCode, outputLangCode) + addString;
+                        roomUserTalk.Message = FenreTro.Various.Translate.GetTranslatedText(translator, roomUserTalk.Message, inputLangCode, outputLangCode) + addString;
                     }
                     //modify packet    
                     fenretro.PacketFunctions.SendToClientAsync(roomUserTalk.getStructure());
@@ -684,10 +684,10 @@ namespace Habbo.Translate.Forms
                     {
                         inputLangCode = "";
                     }
-                    string whichOne = "deepl";
+                    string translator = "deepl";
                     if (rad_google.Checked)
                     {
-                        whichOne = "google";
+                        translator = "google";
                     }
                     FenreTro.Packets.Objects.Incoming.RoomUserShout roomUserShout = fenretro.PacketParser.InRoomUserShout(packetcopy);
                     // As for talk, the own user's shouts are left untranslated but are still
@@ -699,7 +699,7 @@ namespace Habbo.Translate.Forms
                         {
                             addString = " [" + roomUserShout.Message + "]";
                         }
-                        roomUserShout.Message = FenreTro.Various.Translate.GetTranslatedText(whichOne, roomUserShout.Message, inputLangCode, outputLangCode) + addString;
+                        roomUserShout.Message = FenreTro.Various.Translate.GetTranslatedText(translator, roomUserShout.Message, inputLangCode, outputLangCode) + addString;
                     }
                     //modify packet    
                     fenretro.PacketFunctions.SendToClientAsync(roomUserShout.getStructure());
