@@ -119,7 +119,7 @@ namespace Habbo.Translate.Forms
             if (!connected)
             {
                 using Form owner = new Form() { TopMost = true };
-                MessageBox.Show(owner, "Please connect to a hotel first!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, new MessageBoxDefaultButton(), (MessageBoxOptions)0x40000);
+                MessageBox.Show(owner, "Please connect to a hotel first!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                 return;
             }
 

@@ -63,7 +63,6 @@ namespace Habbo.Translate.Forms
                     currentroom.Name = packetobject.Name;
                     currentroom.OwnerID = packetobject.OwnerID;
                     currentroom.Ownername = packetobject.Ownername;
-                    int doorState = packetobject.DoorState;
                     currentroom.MaxVisitors = packetobject.MaxVisitors;
                     currentroom.Description = packetobject.Description;
                     // Save
@@ -758,7 +757,7 @@ namespace Habbo.Translate.Forms
                                 // blocks this task until it is answered, while the handler has
                                 // already returned.
                                 DialogResult result = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(current_translator, finalnewline, inputlang, outputlang) + Environment.NewLine + "Original message: " + finalnewline, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000);
+                            MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                                 // Answering No keeps this line in its original wording, and the
                                 // note is still sent.
                                 if (result == DialogResult.Yes)
@@ -813,7 +812,7 @@ namespace Habbo.Translate.Forms
                         if (SQOutgoing_OriginalChk.Checked)
                         {
                             DialogResult result = MessageBox.Show("Send translated message: " + Translate.GetTranslatedText(current_translator, packetobject.Message, inputlang, outputlang) + Environment.NewLine + "Original message: " + packetobject.Message, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000);
+                            MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                             // Answering No sends the untranslated message, so the chat line is
                             // never dropped.
                             if (result == DialogResult.Yes)
