@@ -154,7 +154,7 @@ namespace Habbo.Translate.Forms
                     {
                         // If the port text holds a comma-separated list, only the first entry is
                         // used. "30000,30001" becomes "30000".
-                        hotelport = hotelport.Split((','))[0];
+                        hotelport = hotelport.Split(',')[0];
                     }
                     hotelId = hotelname + "@" + hotelport;
                     // The trailing backslash is needed because file names such as "hashes.hash"
@@ -271,7 +271,7 @@ namespace Habbo.Translate.Forms
                 }
                 else
                 {
-                    currDir = String.Format("{0}", tanjiDir);
+                    currDir = tanjiDir;
                 }
                 dependenciesDir = String.Format("{0}Dependencies\\", currDir);
                 appDir = String.Format("{0}Dependencies\\HabboChatlogger\\", currDir);
@@ -280,9 +280,8 @@ namespace Habbo.Translate.Forms
                 //FenreTro loading & initializing
                 fenretro = new FenreTro.FenreTro(this, "");
 
-                //Set influence values which path should be created
-                List<string> infls = new List<string> { dependenciesDir, appDir };
-                Folders.CreateFolders(infls);
+                //Create the dependency folders
+                Folders.CreateFolders(new List<string> { dependenciesDir, appDir });
 
                 //Load DeepL language List
                 loadLanguageDeepLList();
