@@ -695,27 +695,27 @@ namespace FenreTro.Packets {
                 RoomFloorItems_Furni_Subtype256 subtype256 = new RoomFloorItems_Furni_Subtype256();
                 switch (subtype) {
                     case 0:
-                        // unknown2 and paramsCount are declared in the first cases and only
+                        // paramContent and paramsCount are declared in the first cases and only
                         // assigned in later ones. C# scopes a variable declared in a switch
                         // section to the whole switch block, so the later cases compile only while
                         // these declarations stay where they are. Each case assigns before it
                         // reads, so no value carries over from an earlier furni entry.
-                        string unknown2 = packet.ReadString();
-                        subtype0.ParamContent = unknown2;
+                        string paramContent = packet.ReadString();
+                        subtype0.ParamContent = paramContent;
                         break;
                     case 1:
                         int paramsCount = packet.ReadInteger();
                         subtype1.ParamsCount = paramsCount;
                         for (int j = 0; j < paramsCount; j++) {
                             string name = packet.ReadString();
-                            unknown2 = packet.ReadString();
+                            paramContent = packet.ReadString();
                             // Params must already be a list on a freshly created holder, because
                             // nothing here creates it. The same holds for the other subtype
                             // holders' Params lists below.
                             subtype1.Params.Add(
                                 new RoomFloorItems_Furni_Subtype1_Param() {
                                     Name = name,
-                                    Content = unknown2
+                                    Content = paramContent
                                 }
                             );
                         }
@@ -724,10 +724,10 @@ namespace FenreTro.Packets {
                         paramsCount = packet.ReadInteger();
                         subtype2.ParamsCount = paramsCount;
                         for (int j = 0; j < paramsCount; j++) {
-                            unknown2 = packet.ReadString();
+                            paramContent = packet.ReadString();
                             subtype2.Params.Add(
                                 new RoomFloorItems_Furni_Subtype2_Param() {
-                                    Content = unknown2
+                                    Content = paramContent
                                 }
                             );
                         }
@@ -770,10 +770,10 @@ namespace FenreTro.Packets {
                             int subparamsCount = packet.ReadInteger();
                             List<RoomFloorItems_Furni_Subtype6_Param_Subparam> subparams = new List<RoomFloorItems_Furni_Subtype6_Param_Subparam>();
                             for (int x = 0; x < subparamsCount; x++) {
-                                unknown2 = packet.ReadString();
+                                paramContent = packet.ReadString();
                                 subparams.Add(
                                     new RoomFloorItems_Furni_Subtype6_Param_Subparam() {
-                                        Content = unknown2
+                                        Content = paramContent
                                     }
                                 );
                             }
@@ -864,19 +864,19 @@ namespace FenreTro.Packets {
             AddFloorItem_Subtype256 subtype256 = new AddFloorItem_Subtype256();
             switch (subtype) {
                 case 0:
-                    string unknown2 = packet.ReadString();
-                    subtype0.ParamContent = unknown2;
+                    string paramContent = packet.ReadString();
+                    subtype0.ParamContent = paramContent;
                     break;
                 case 1:
                     int paramsCount = packet.ReadInteger();
                     subtype1.ParamsCount = paramsCount;
                     for (int i = 0; i < paramsCount; i++) {
                         string name = packet.ReadString();
-                        unknown2 = packet.ReadString();
+                        paramContent = packet.ReadString();
                         subtype1.Params.Add(
                             new AddFloorItem_Subtype1_Param() {
                                 Name = name,
-                                Content = unknown2
+                                Content = paramContent
                             }
                         );
                     }
@@ -885,10 +885,10 @@ namespace FenreTro.Packets {
                     paramsCount = packet.ReadInteger();
                     subtype2.ParamsCount = paramsCount;
                     for (int i = 0; i < paramsCount; i++) {
-                        unknown2 = packet.ReadString();
+                        paramContent = packet.ReadString();
                         subtype2.Params.Add(
                             new AddFloorItem_Subtype2_Param() {
-                                Content = unknown2
+                                Content = paramContent
                             }
                         );
                     }
@@ -927,10 +927,10 @@ namespace FenreTro.Packets {
                         int subparamsCount = packet.ReadInteger();
                         List<AddFloorItem_Subtype6_Param_Subparam> subparams = new List<AddFloorItem_Subtype6_Param_Subparam>();
                         for (int x = 0; x < subparamsCount; x++) {
-                            unknown2 = packet.ReadString();
+                            paramContent = packet.ReadString();
                             subparams.Add(
                                 new AddFloorItem_Subtype6_Param_Subparam() {
-                                    Content = unknown2
+                                    Content = paramContent
                                 }
                             );
                         }
@@ -1022,19 +1022,19 @@ namespace FenreTro.Packets {
             FloorItemUpdate_Subtype256 subtype256 = new FloorItemUpdate_Subtype256();
             switch (subtype) {
                 case 0:
-                    string unknown2 = packet.ReadString();
-                    subtype0.ParamContent = unknown2;
+                    string paramContent = packet.ReadString();
+                    subtype0.ParamContent = paramContent;
                     break;
                 case 1:
                     int paramsCount = packet.ReadInteger();
                     subtype1.ParamsCount = paramsCount;
                     for (int i = 0; i < paramsCount; i++) {
                         string name = packet.ReadString();
-                        unknown2 = packet.ReadString();
+                        paramContent = packet.ReadString();
                         subtype1.Params.Add(
                             new FloorItemUpdate_Subtype1_Param() {
                                 Name = name,
-                                Content = unknown2
+                                Content = paramContent
                             }
                         );
                     }
@@ -1043,10 +1043,10 @@ namespace FenreTro.Packets {
                     paramsCount = packet.ReadInteger();
                     subtype2.ParamsCount = paramsCount;
                     for (int i = 0; i < paramsCount; i++) {
-                        unknown2 = packet.ReadString();
+                        paramContent = packet.ReadString();
                         subtype2.Params.Add(
                             new FloorItemUpdate_Subtype2_Param() {
-                                Content = unknown2
+                                Content = paramContent
                             }
                         );
                     }
@@ -1085,10 +1085,10 @@ namespace FenreTro.Packets {
                         int subparamsCount = packet.ReadInteger();
                         List<FloorItemUpdate_Subtype6_Param_Subparam> subparams = new List<FloorItemUpdate_Subtype6_Param_Subparam>();
                         for (int x = 0; x < subparamsCount; x++) {
-                            unknown2 = packet.ReadString();
+                            paramContent = packet.ReadString();
                             subparams.Add(
                                 new FloorItemUpdate_Subtype6_Param_Subparam() {
-                                    Content = unknown2
+                                    Content = paramContent
                                 }
                             );
                         }
@@ -1412,19 +1412,16 @@ namespace FenreTro.Packets {
                     //Nothing
                     break;
             }
-            // The locals are stored by position, not by their names. The four booleans go to
-            // Unknown5 to Unknown8, the two integers go to MuteState and TradeState, and the next
-            // five booleans go to Unknown9 to Unknown13.
-            bool allowFurniMoving = packet.ReadBoolean();
-            bool allowPets = packet.ReadBoolean();
-            bool allowPetsToEat = packet.ReadBoolean();
-            bool allowWalkThrough = packet.ReadBoolean();
-            int baseFloorThickness = packet.ReadInteger();
-            int baseWallThickness = packet.ReadInteger();
-            bool isBlockedDiagonalSitting = packet.ReadBoolean();
-            bool usersCanMute = packet.ReadBoolean();
-            bool usersCanPickFurnis = packet.ReadBoolean();
-            bool usersHaveRights = packet.ReadBoolean();
+            bool unknown5 = packet.ReadBoolean();
+            bool unknown6 = packet.ReadBoolean();
+            bool unknown7 = packet.ReadBoolean();
+            bool unknown8 = packet.ReadBoolean();
+            int muteState = packet.ReadInteger();
+            int tradeState = packet.ReadInteger();
+            bool unknown9 = packet.ReadBoolean();
+            bool unknown10 = packet.ReadBoolean();
+            bool unknown11 = packet.ReadBoolean();
+            bool unknown12 = packet.ReadBoolean();
             bool unknown13 = packet.ReadBoolean();
             int chatmode = packet.ReadInteger();
             int bubbletype = packet.ReadInteger();
@@ -1460,16 +1457,16 @@ namespace FenreTro.Packets {
                 Type58 = type58,
                 Type60 = type60,
                 Type62 = type62,
-                Unknown5 = allowFurniMoving,
-                Unknown6 = allowPets,
-                Unknown7 = allowPetsToEat,
-                Unknown8 = allowWalkThrough,
-                MuteState = baseFloorThickness,
-                TradeState = baseWallThickness,
-                Unknown9 = isBlockedDiagonalSitting,
-                Unknown10 = usersCanMute,
-                Unknown11 = usersCanPickFurnis,
-                Unknown12 = usersHaveRights,
+                Unknown5 = unknown5,
+                Unknown6 = unknown6,
+                Unknown7 = unknown7,
+                Unknown8 = unknown8,
+                MuteState = muteState,
+                TradeState = tradeState,
+                Unknown9 = unknown9,
+                Unknown10 = unknown10,
+                Unknown11 = unknown11,
+                Unknown12 = unknown12,
                 Unknown13 = unknown13,
                 Chatmode = chatmode,
                 Bubbletype = bubbletype,
@@ -1507,14 +1504,14 @@ namespace FenreTro.Packets {
             int allowPets = packet.ReadInteger();
             int allowOtherPetsToEat = packet.ReadInteger();
             int allowMoveThoughUsers = packet.ReadInteger();
-            int hCHideWalls = packet.ReadInteger();
-            int hCWalltype = packet.ReadInteger();
-            int hCFloortype = packet.ReadInteger();
-            int hCChatmode = packet.ReadInteger();
-            int hCBubbletype = packet.ReadInteger();
-            int hCScrollSpeed = packet.ReadInteger();
-            int hCChatDistance = packet.ReadInteger();
-            int hCSpamProtection = packet.ReadInteger();
+            int hcHideWalls = packet.ReadInteger();
+            int hcWalltype = packet.ReadInteger();
+            int hcFloortype = packet.ReadInteger();
+            int hcChatmode = packet.ReadInteger();
+            int hcBubbletype = packet.ReadInteger();
+            int hcScrollSpeed = packet.ReadInteger();
+            int hcChatDistance = packet.ReadInteger();
+            int hcSpamProtection = packet.ReadInteger();
             // In this message the top-list flag and then mute, kick and ban come after the chat
             // settings. The save message sends mute, kick and ban before the chat settings and the
             // flag last.
@@ -1536,14 +1533,14 @@ namespace FenreTro.Packets {
                 AllowPets = allowPets,
                 AllowOtherPetsToEat = allowOtherPetsToEat,
                 AllowMoveThoughUsers = allowMoveThoughUsers,
-                HCHideWalls = hCHideWalls,
-                HCWalltype = hCWalltype,
-                HCFloortype = hCFloortype,
-                HCChatmode = hCChatmode,
-                HCBubbletype = hCBubbletype,
-                HCScrollSpeed = hCScrollSpeed,
-                HCChatDistance = hCChatDistance,
-                HCSpamProtection = hCSpamProtection,
+                HCHideWalls = hcHideWalls,
+                HCWalltype = hcWalltype,
+                HCFloortype = hcFloortype,
+                HCChatmode = hcChatmode,
+                HCBubbletype = hcBubbletype,
+                HCScrollSpeed = hcScrollSpeed,
+                HCChatDistance = hcChatDistance,
+                HCSpamProtection = hcSpamProtection,
                 NavigatorTopList = navigatorTopList,
                 MuteState = muteState,
                 KickState = kickState,
@@ -2700,7 +2697,7 @@ namespace FenreTro.Packets {
             // The last-login value and a flag come after the room list, so the list must be read
             // in full first.
             int lastLoginSecs = packet.ReadInteger();
-            bool unknown_ = packet.ReadBoolean();
+            bool unknown = packet.ReadBoolean();
             return new UserProfile() {
                 ID = id,
                 Name = name,
@@ -2714,7 +2711,7 @@ namespace FenreTro.Packets {
                 RoomsCount = roomsCount,
                 Rooms = rooms,
                 LastLoginSecs = lastLoginSecs,
-                Unknown = unknown_
+                Unknown = unknown
             };
         }
         /// <summary>
@@ -3107,73 +3104,71 @@ namespace FenreTro.Packets {
             };
         }
         public RoomSettingsSave OutRoomSettingsSave(HMessage.HMessage packet) {
-            int ID = packet.ReadInteger();
-            string Name = packet.ReadString();
-            string Description = packet.ReadString();
-            int DoorState = packet.ReadInteger();
+            int id = packet.ReadInteger();
+            string name = packet.ReadString();
+            string description = packet.ReadString();
+            int doorState = packet.ReadInteger();
             // The password sits between the door state and max users. The incoming settings
             // message has no such field.
-            string Password = packet.ReadString();
-            int MaxUsers = packet.ReadInteger();
-            int Category = packet.ReadInteger();
+            string password = packet.ReadString();
+            int maxUsers = packet.ReadInteger();
+            int category = packet.ReadInteger();
             // The tag list sits between the category and the trade state.
-            int TagsCount = packet.ReadInteger();
-            List<RoomSettingsSave_Tag> Tags = new List<RoomSettingsSave_Tag>();
-            for (int i = 0; i < TagsCount; i++) {
-                string Tag = packet.ReadString();
-                Tags.Add(
+            int tagsCount = packet.ReadInteger();
+            List<RoomSettingsSave_Tag> tags = new List<RoomSettingsSave_Tag>();
+            for (int i = 0; i < tagsCount; i++) {
+                string tag = packet.ReadString();
+                tags.Add(
                     new RoomSettingsSave_Tag() {
-                        Tag = Tag
+                        Tag = tag
                     }
                 );
             }
-            int TradeState = packet.ReadInteger();
+            int tradeState = packet.ReadInteger();
             // These toggles are booleans here, but integers in InRoomSettings.
-            bool AllowPets = packet.ReadBoolean();
-            bool AllowOtherPetsToEat = packet.ReadBoolean();
-            bool AllowMoveThoughUsers = packet.ReadBoolean();
-            bool HCHideWalls = packet.ReadBoolean();
-            int HCWalltype = packet.ReadInteger();
-            int HCFloortype = packet.ReadInteger();
+            bool allowPets = packet.ReadBoolean();
+            bool allowOtherPetsToEat = packet.ReadBoolean();
+            bool allowMoveThoughUsers = packet.ReadBoolean();
+            bool hcHideWalls = packet.ReadBoolean();
+            int hcWalltype = packet.ReadInteger();
+            int hcFloortype = packet.ReadInteger();
             // Mute, kick and ban come before the chat settings here, the opposite of
             // InRoomSettings.
-            int MuteState = packet.ReadInteger();
-            int KickState = packet.ReadInteger();
-            int BanState = packet.ReadInteger();
-            int HCChatmode = packet.ReadInteger();
-            int HCBubbletype = packet.ReadInteger();
-            int HCScrollSpeed = packet.ReadInteger();
-            int HCChatDistance = packet.ReadInteger();
-            int HCSpamProtection = packet.ReadInteger();
-            bool NavigatorTopList = packet.ReadBoolean();
-            // In each pair, the left name is the property and the right name is the local of the
-            // same name declared above.
+            int muteState = packet.ReadInteger();
+            int kickState = packet.ReadInteger();
+            int banState = packet.ReadInteger();
+            int hcChatmode = packet.ReadInteger();
+            int hcBubbletype = packet.ReadInteger();
+            int hcScrollSpeed = packet.ReadInteger();
+            int hcChatDistance = packet.ReadInteger();
+            int hcSpamProtection = packet.ReadInteger();
+            bool navigatorTopList = packet.ReadBoolean();
             return new RoomSettingsSave() {
-                ID = ID,
-                Name = Name,
-                Description = Description,
-                DoorState = DoorState,
-                Password = Password,
-                MaxUsers = MaxUsers,
-                Category = Category,
-                TagsCount = TagsCount,
-                Tags = Tags,
-                TradeState = TradeState,
-                AllowPets = AllowPets,
-                AllowOtherPetsToEat = AllowOtherPetsToEat,
-                AllowMoveThoughUsers = AllowMoveThoughUsers,
-                HCHideWalls = HCHideWalls,
-                HCWalltype = HCWalltype,
-                HCFloortype = HCFloortype,
-                MuteState = MuteState,
-                KickState = KickState,
-                BanState = BanState,
-                HCChatmode = HCChatmode,
-                HCBubbletype = HCBubbletype,
-                HCScrollSpeed = HCScrollSpeed,
-                HCChatDistance = HCChatDistance,
-                HCSpamProtection = HCSpamProtection,
-                NavigatorTopList = NavigatorTopList
+                ID = id,
+                Name = name,
+                Description = description,
+                DoorState = doorState,
+                Password = password,
+                MaxUsers = maxUsers,
+                Category = category,
+                TagsCount = tagsCount,
+                Tags = tags,
+                TradeState = tradeState,
+                AllowPets = allowPets,
+                AllowOtherPetsToEat = allowOtherPetsToEat,
+                AllowMoveThoughUsers = allowMoveThoughUsers,
+                HCHideWalls = hcHideWalls,
+                HCWalltype = hcWalltype,
+                HCFloortype = hcFloortype,
+                MuteState = muteState,
+                KickState = kickState,
+                BanState = banState,
+                HCChatmode = hcChatmode,
+                HCBubbletype = hcBubbletype,
+                HCScrollSpeed = hcScrollSpeed,
+                HCChatDistance = hcChatDistance,
+                HCSpamProtection = hcSpamProtection,
+                NavigatorTopList = navigatorTopList
             };
         }
         public BuyRoomPromotion OutBuyRoomPromotion(HMessage.HMessage packet) {
