@@ -160,8 +160,7 @@ namespace FenreTro.Packets {
                         int unknown12 = packet.ReadInteger();
                         List<UInt16> unknown13 = new List<UInt16>();
                         for (int x = 0; x < unknown12; x++) {
-                            UInt16 unknown14 = packet.ReadShort();
-                            unknown13.Add(unknown14);
+                            unknown13.Add(packet.ReadShort());
                         }
                         bots.Add(
                             new RoomUsers_Bot() {
@@ -570,7 +569,6 @@ namespace FenreTro.Packets {
         }
         public GuildManage InGuildManage(HMessage.HMessage packet) {
             int headquartersCount = packet.ReadInteger();
-            string textWhileLoadingHeaderquarters = "{l}{hn:GuildManage}{i:" + headquartersCount + "}";
             List<GuildManage_Headerquarter> headquarters = new List<GuildManage_Headerquarter>();
             for (int i = 0; i < headquartersCount; i++) {
                 int roomID = packet.ReadInteger();
