@@ -310,15 +310,15 @@ namespace FenreTro.HabboAPI
                     WebClient webClient = new WebClient();
                     webClient.Headers.Add("accept-language", "en");
                     webClient.Headers.Add("user-agent", "Mozilla/5.0 (iPad; U; CPU OS 3_2 like Mac OS X; en-us) AppleWebKit/531.21.10 (KHTML, like Gecko) Version/4.0.4 Mobile/7B334b Safari/531.21.102011-10-16 20:23:10");
-                    Uri uri = new Uri(String.Format("{0}", _hotelurl));
+                    Uri uri = new Uri(_hotelurl);
                     StreamReader reader = new StreamReader(webClient.OpenRead(uri));
                     string input = reader.ReadToEnd();
                     reader.Close();
                     // This takes the first setCookie('name', 'value', ...) call found in the page.
                     // For example, "setCookie('k1', 'abc', 7)" gives _cookie = "k1=abc". Later
                     // requests send it verbatim as the cookie header.
-                    Regex creator = new Regex(@"setCookie\('(.*?)', '(.*?)'.*?\)");
-                    Match result = creator.Match(input);
+                    Regex cookieRegex = new Regex(@"setCookie\('(.*?)', '(.*?)'.*?\)");
+                    Match result = cookieRegex.Match(input);
 
                     if (result.Success)
                     {
@@ -382,15 +382,15 @@ namespace FenreTro.HabboAPI
                 result = fixJSON(result);
                 SortableBindingList<Photo> resultParsed = JsonConvert.DeserializeObject<SortableBindingList<Photo>>(result);
 
-                foreach (Photo change in resultParsed)
+                foreach (Photo photo in resultParsed)
                 {
-                    if (change.URL.StartsWith("/"))
+                    if (photo.URL.StartsWith("/"))
                     {
-                        change.URL = "https:" + change.URL;
+                        photo.URL = "https:" + photo.URL;
                     }
-                    if (change.PreviewURL.StartsWith("/"))
+                    if (photo.PreviewURL.StartsWith("/"))
                     {
-                        change.PreviewURL = "https:" + change.PreviewURL;
+                        photo.PreviewURL = "https:" + photo.PreviewURL;
                     }
                 }
                 return resultParsed;
@@ -583,7 +583,7 @@ namespace FenreTro.HabboAPI
                                     classname = parts[0];
                                 }
                                 var revision = TryGetSubElementValue(roomItemType, "revision", "");
-                                var substanceName = TryGetSubElementValue(roomItemType, "name", "");
+                                var itemName = TryGetSubElementValue(roomItemType, "name", "");
                                 var description = TryGetSubElementValue(roomItemType, "description", "");
                                 var adurl = TryGetSubElementValue(roomItemType, "adurl", "");
                                 var offerid = TryGetSubElementValue(roomItemType, "offerid", "");
@@ -615,7 +615,7 @@ namespace FenreTro.HabboAPI
                                         ExcludedDynamic = excludeddynamic,
                                         FurniLine = furniline,
                                         ID = id,
-                                        Name = substanceName,
+                                        Name = itemName,
                                         OfferID = offerid
                                     };
 
@@ -682,7 +682,7 @@ namespace FenreTro.HabboAPI
                 // As with the wall reader, a failed XmlDocument load or deserialization ends in
                 // the catch with an empty list.
                 XmlSerializer xs = new XmlSerializer(typeof(furnidata));
-                furnidata xml = (furnidata)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
                 XDocument doc = XDocument.Parse(input);
                 IEnumerable<XElement> roomTypes = doc.Root.Elements();
                 if (roomTypes != null)
@@ -704,7 +704,7 @@ namespace FenreTro.HabboAPI
                                     classname = parts[0];
                                 }
                                 var revision = TryGetSubElementValue(roomItemType, "revision", "");
-                                var substanceName = TryGetSubElementValue(roomItemType, "name", "");
+                                var itemName = TryGetSubElementValue(roomItemType, "name", "");
                                 var description = TryGetSubElementValue(roomItemType, "description", "");
                                 var adurl = TryGetSubElementValue(roomItemType, "adurl", "");
                                 var offerid = TryGetSubElementValue(roomItemType, "offerid", "");
@@ -733,7 +733,7 @@ namespace FenreTro.HabboAPI
                                         ExcludedDynamic = excludeddynamic,
                                         FurniLine = furniline,
                                         ID = id,
-                                        Name = substanceName,
+                                        Name = itemName,
                                         OfferID = offerid
                                     };
 
@@ -807,7 +807,7 @@ namespace FenreTro.HabboAPI
                 // The deserialized result isn't read further, but a document that fails to load or
                 // deserialize still throws, and the catch returns an empty list.
                 XmlSerializer xs = new XmlSerializer(typeof(furnidata));
-                furnidata xml = (furnidata)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
                 XDocument doc = XDocument.Parse(result);
                 IEnumerable<XElement> wallTypes = doc.Root.Elements();
                 if (wallTypes != null)
@@ -829,7 +829,7 @@ namespace FenreTro.HabboAPI
                                     classname = parts[0];
                                 }
                                 var revision = TryGetSubElementValue(wallItemType, "revision", "");
-                                var substanceName = TryGetSubElementValue(wallItemType, "name", "");
+                                var itemName = TryGetSubElementValue(wallItemType, "name", "");
                                 var description = TryGetSubElementValue(wallItemType, "description", "");
                                 var adurl = TryGetSubElementValue(wallItemType, "adurl", "");
                                 var offerid = TryGetSubElementValue(wallItemType, "offerid", "");
@@ -854,7 +854,7 @@ namespace FenreTro.HabboAPI
                                         ExcludedDynamic = excludeddynamic,
                                         FurniLine = furniline,
                                         ID = id,
-                                        Name = substanceName,
+                                        Name = itemName,
                                         OfferID = offerid,
                                         RentBuyOut = rentbuyout,
                                         RentOfferID = rentofferid,
@@ -887,7 +887,7 @@ namespace FenreTro.HabboAPI
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.InnerXml = input;
                 XmlSerializer xs = new XmlSerializer(typeof(furnidata));
-                furnidata xml = (furnidata)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
                 XDocument doc = XDocument.Parse(input);
                 IEnumerable<XElement> wallTypes = doc.Root.Elements();
                 if (wallTypes != null)
@@ -909,7 +909,7 @@ namespace FenreTro.HabboAPI
                                     classname = parts[0];
                                 }
                                 var revision = TryGetSubElementValue(wallItemType, "revision", "");
-                                var substanceName = TryGetSubElementValue(wallItemType, "name", "");
+                                var itemName = TryGetSubElementValue(wallItemType, "name", "");
                                 var description = TryGetSubElementValue(wallItemType, "description", "");
                                 var adurl = TryGetSubElementValue(wallItemType, "adurl", "");
                                 var offerid = TryGetSubElementValue(wallItemType, "offerid", "");
@@ -932,7 +932,7 @@ namespace FenreTro.HabboAPI
                                         ExcludedDynamic = excludeddynamic,
                                         FurniLine = furniline,
                                         ID = id,
-                                        Name = substanceName,
+                                        Name = itemName,
                                         OfferID = offerid,
                                         RentBuyOut = rentbuyout,
                                         RentOfferID = rentofferid,
@@ -978,12 +978,12 @@ namespace FenreTro.HabboAPI
                 // A failed load or deserialization throws into the catch, so an unreadable
                 // effectmap yields an empty list.
                 XmlSerializer xs = new XmlSerializer(typeof(effectmap));
-                effectmap xml = (effectmap)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
                 XDocument doc = XDocument.Parse(result);
-                IEnumerable<XElement> roomTypes = doc.Root.Elements();
-                if (roomTypes != null)
+                IEnumerable<XElement> rootElements = doc.Root.Elements();
+                if (rootElements != null)
                 {
-                    foreach (var root in roomTypes)
+                    foreach (var root in rootElements)
                     {
                         // Each child of the root becomes one item, and a missing attribute gives
                         // "".
@@ -1017,12 +1017,12 @@ namespace FenreTro.HabboAPI
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.InnerXml = input;
                 XmlSerializer xs = new XmlSerializer(typeof(effectmap));
-                effectmap xml = (effectmap)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
                 XDocument doc = XDocument.Parse(input);
-                IEnumerable<XElement> roomTypes = doc.Root.Elements();
-                if (roomTypes != null)
+                IEnumerable<XElement> rootElements = doc.Root.Elements();
+                if (rootElements != null)
                 {
-                    foreach (var root in roomTypes)
+                    foreach (var root in rootElements)
                     {
                         EffectMapItem itemType = new EffectMapItem
                         {
@@ -1067,12 +1067,12 @@ namespace FenreTro.HabboAPI
                 // A document that doesn't load or deserialize as figuremap yields an empty list
                 // through the catch.
                 XmlSerializer xs = new XmlSerializer(typeof(figuremap));
-                figuremap xml = (figuremap)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
                 XDocument doc = XDocument.Parse(result);
-                IEnumerable<XElement> roomTypes = doc.Root.Elements();
-                if (roomTypes != null)
+                IEnumerable<XElement> rootElements = doc.Root.Elements();
+                if (rootElements != null)
                 {
-                    foreach (var root in roomTypes)
+                    foreach (var root in rootElements)
                     {
                         // Only the id and revision attributes of each child are stored in the
                         // returned item.
@@ -1113,12 +1113,12 @@ namespace FenreTro.HabboAPI
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.InnerXml = input;
                 XmlSerializer xs = new XmlSerializer(typeof(figuremap));
-                figuremap xml = (figuremap)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
                 XDocument doc = XDocument.Parse(input);
-                IEnumerable<XElement> roomTypes = doc.Root.Elements();
-                if (roomTypes != null)
+                IEnumerable<XElement> rootElements = doc.Root.Elements();
+                if (rootElements != null)
                 {
-                    foreach (var root in roomTypes)
+                    foreach (var root in rootElements)
                     {
                         FigureMapItem itemType = new FigureMapItem
                         {
@@ -1172,11 +1172,11 @@ namespace FenreTro.HabboAPI
                 // A failed load or deserialization as figuredata yields an empty list through the
                 // catch.
                 XmlSerializer xs = new XmlSerializer(typeof(figuredata));
-                figuredata xml = (figuredata)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(result)));
                 XDocument doc = XDocument.Parse(result);
-                IEnumerable<XElement> roomTypes = doc.Root.Elements();
+                IEnumerable<XElement> rootElements = doc.Root.Elements();
                 XElement tmpDataList;
-                if (roomTypes != null)
+                if (rootElements != null)
                 {
                     // Colours are collected before the sets because each part looks them up in
                     // this list. Reversing the two blocks would leave every part without colours.
@@ -1328,11 +1328,11 @@ namespace FenreTro.HabboAPI
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.InnerXml = input;
                 XmlSerializer xs = new XmlSerializer(typeof(figuredata));
-                figuredata xml = (figuredata)xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
+                xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(input)));
                 XDocument doc = XDocument.Parse(input);
-                IEnumerable<XElement> roomTypes = doc.Root.Elements();
+                IEnumerable<XElement> rootElements = doc.Root.Elements();
                 XElement tmpDataList;
-                if (roomTypes != null)
+                if (rootElements != null)
                 {
                     tmpDataList = TryGetSubElement(doc.Root, "colors");
                     if (tmpDataList != null)
@@ -1489,13 +1489,13 @@ namespace FenreTro.HabboAPI
                     // Only lines with exactly one '=' are kept. "a=b=c" splits into three parts
                     // and is skipped, as are lines with no '='. Duplicate keys are all kept, and
                     // lookups elsewhere take the last one.
-                    string[] json = data.Split('=');
-                    if (json.Length == 2)
+                    string[] keyValue = data.Split('=');
+                    if (keyValue.Length == 2)
                     {
                         returnValue.Add(new ExternalFlashText
                         {
-                            ID = json[0],
-                            Value = json[1]
+                            ID = keyValue[0],
+                            Value = keyValue[1]
                         });
                     }
                 }
@@ -1521,13 +1521,13 @@ namespace FenreTro.HabboAPI
                 {
                     // This is the same single-'=' rule as the downloading overload, so values
                     // containing '=' are dropped.
-                    string[] json = data.Split('=');
-                    if (json.Length == 2)
+                    string[] keyValue = data.Split('=');
+                    if (keyValue.Length == 2)
                     {
                         returnValue.Add(new ExternalFlashText
                         {
-                            ID = json[0],
-                            Value = json[1]
+                            ID = keyValue[0],
+                            Value = keyValue[1]
                         });
                     }
                 }
@@ -1564,13 +1564,13 @@ namespace FenreTro.HabboAPI
                 {
                     // This is the same single-'=' rule, so a variable whose value contains '=' is
                     // not available for URL resolution.
-                    string[] json = data.Split('=');
-                    if (json.Length == 2)
+                    string[] keyValue = data.Split('=');
+                    if (keyValue.Length == 2)
                     {
                         returnValue.Add(new ExternalVariable
                         {
-                            ID = json[0],
-                            Value = json[1]
+                            ID = keyValue[0],
+                            Value = keyValue[1]
                         });
                     }
                 }
@@ -1594,13 +1594,13 @@ namespace FenreTro.HabboAPI
                 SortableBindingList<ExternalVariable> returnValue = new SortableBindingList<ExternalVariable>();
                 foreach (String data in new LineReader(() => new StringReader(input)))
                 {
-                    string[] json = data.Split('=');
-                    if (json.Length == 2)
+                    string[] keyValue = data.Split('=');
+                    if (keyValue.Length == 2)
                     {
                         returnValue.Add(new ExternalVariable
                         {
-                            ID = json[0],
-                            Value = json[1]
+                            ID = keyValue[0],
+                            Value = keyValue[1]
                         });
                     }
                 }
@@ -1814,8 +1814,7 @@ namespace FenreTro.HabboAPI
         {
             // An escaped backslash is kept as it is. Any other escaped character outside the set,
             // such as "\/", loses its backslash and keeps the character.
-            input = Regex.Replace(input, @"(\\\\)|\\([^b,^f,^n,^r,^t,^u,^"",^\\ ])", "$1$2");
-            return input;
+            return Regex.Replace(input, @"(\\\\)|\\([^b,^f,^n,^r,^t,^u,^"",^\\ ])", "$1$2");
         }
         private string fixXML(string input)
         {
