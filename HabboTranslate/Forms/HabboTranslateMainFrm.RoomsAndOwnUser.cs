@@ -550,7 +550,6 @@ namespace Habbo.Translate.Forms
         /// </summary>
         private void InRoomUserRemove(DataInterceptedEventArgs e)
         {
-            FenreTro.HMessage.HMessage packetcopy = new FenreTro.HMessage.HMessage(e.Packet.ToBytes());
             Task.Run(() => {
                 HMessage packet = new HMessage(e.Packet.ToBytes());
                 string userroomid = packet.ReadString();
@@ -621,7 +620,6 @@ namespace Habbo.Translate.Forms
         /// </summary>
         private void InHotelView(DataInterceptedEventArgs e)
         {
-            FenreTro.HMessage.HMessage packet = new FenreTro.HMessage.HMessage(e.Packet.ToBytes());
             Task.Run(() => {
                 Invoke((MethodInvoker)(() =>
                 {
@@ -654,25 +652,19 @@ namespace Habbo.Translate.Forms
             FenreTro.HMessage.HMessage packetcopy = new FenreTro.HMessage.HMessage(e.Packet.ToBytes());
             Task.Run(() => {
                 FenreTro.Packets.Objects.Incoming.UserData packetobject = fenretro.PacketParser.InUserData(packetcopy);
-                int Id = packetobject.ID;
-                string Name = packetobject.Name;
-                string Figure = packetobject.Figure;
-                string Gender = packetobject.Gender;
-                string Motto = packetobject.Motto;
-
                 // Only ID, name, figure, gender and motto come from the packet. Every other field,
                 // RoomID included, starts from a fixed value.
                 ownhabbo = new User()
                 {
-                    ID = Id,
+                    ID = packetobject.ID,
                     RoomID = -99999,
-                    Name = Name,
-                    Motto = Motto,
-                    Figure = Figure,
+                    Name = packetobject.Name,
+                    Motto = packetobject.Motto,
+                    Figure = packetobject.Figure,
                     CurPosX = 0,
                     CurPosY = 0,
                     CurPosZ = "",
-                    Gender = Gender,
+                    Gender = packetobject.Gender,
                     FavoriteGuild = "",
                     Action = "",
                     Badges = "",
