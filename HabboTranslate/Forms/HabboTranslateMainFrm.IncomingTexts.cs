@@ -342,17 +342,17 @@ namespace Habbo.Translate.Forms
                     PostItData packetgrab = fenretro.PacketParser.InPostItData(packetcopy);
 
                     //Color
-                    string Text = packetgrab.ColorMessage.Substring(packetgrab.ColorMessage.IndexOf(' ') + 1);
+                    string noteText = packetgrab.ColorMessage.Substring(packetgrab.ColorMessage.IndexOf(' ') + 1);
                     // ColorMessage holds a prefix token, a space and then the note text; only the
                     // part after the first space is split. Lines are split on Environment.NewLine
                     // and translated one call per line, so each line gets its own bracketed
                     // original. Example: "p A\r\nB" gives prefix "p" and lines "A" and "B",
                     // rebuilt as "p A' [A]\r\nB' [B]".
-                    List<string> CVar = Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList();
+                    List<string> lines = noteText.Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList();
 
-                    List<string> NewList = new List<string>();
+                    List<string> translatedLines = new List<string>();
 
-                    foreach (string sub in CVar)
+                    foreach (string sub in lines)
                     {
                         string text = sub;
                         string outputoriginal = "";
@@ -361,13 +361,13 @@ namespace Habbo.Translate.Forms
                             outputoriginal = " [" + text + "]";
                         }
                         text = Translate.GetTranslatedText(translator, text, InputLang, OutputLang) + outputoriginal;
-                        NewList.Add(text);
+                        translatedLines.Add(text);
                     }
 
-                    Text = string.Join(Environment.NewLine, NewList);
+                    noteText = string.Join(Environment.NewLine, translatedLines);
                     // Split(' ')[0] yields the same token the Substring call skipped, so the
                     // prefix is kept unchanged in front of the translated text.
-                    packetgrab.ColorMessage = packetgrab.ColorMessage.Split(' ')[0] + " " + Text;
+                    packetgrab.ColorMessage = packetgrab.ColorMessage.Split(' ')[0] + " " + noteText;
 
                     fenretro.PacketFunctions.SendToClientAsync(packetgrab.getStructure());
                 }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
@@ -442,9 +442,9 @@ namespace Habbo.Translate.Forms
 
                     GuildForumComments packetgrab = fenretro.PacketParser.InGuildForumComments(packetcopy);
 
-                    foreach (GuildForumComments_Comment user in packetgrab.Comments)
+                    foreach (GuildForumComments_Comment comment in packetgrab.Comments)
                     {
-                        if (user.UserID == ownhabbo.ID)
+                        if (comment.UserID == ownhabbo.ID)
                         {
                             continue;
                         }
@@ -453,9 +453,9 @@ namespace Habbo.Translate.Forms
                             string outputoriginal = "";
                             if (SQIncoming_OriginalChk.Checked)
                             {
-                                outputoriginal = " [" + user.Message + "]";
+                                outputoriginal = " [" + comment.Message + "]";
                             }
-                            user.Message = Translate.GetTranslatedText(translator, user.Message, InputLang, OutputLang) + outputoriginal;
+                            comment.Message = Translate.GetTranslatedText(translator, comment.Message, InputLang, OutputLang) + outputoriginal;
                         }
                     }
 
@@ -524,9 +524,9 @@ namespace Habbo.Translate.Forms
 
                     GuildForumThreads packetgrab = fenretro.PacketParser.InGuildForumThreads(packetcopy);
 
-                    foreach (GuildForumThreads_Thread user in packetgrab.Threads)
+                    foreach (GuildForumThreads_Thread thread in packetgrab.Threads)
                     {
-                        if (user.UserID == ownhabbo.ID)
+                        if (thread.UserID == ownhabbo.ID)
                         {
                             continue;
                         }
@@ -535,9 +535,9 @@ namespace Habbo.Translate.Forms
                             string outputoriginal = "";
                             if (SQIncoming_OriginalChk.Checked)
                             {
-                                outputoriginal = " [" + user.Title + "]";
+                                outputoriginal = " [" + thread.Title + "]";
                             }
-                            user.Title = Translate.GetTranslatedText(translator, user.Title, InputLang, OutputLang) + outputoriginal;
+                            thread.Title = Translate.GetTranslatedText(translator, thread.Title, InputLang, OutputLang) + outputoriginal;
                         }
                     }
 

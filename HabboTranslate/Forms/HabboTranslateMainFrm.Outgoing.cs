@@ -477,21 +477,21 @@ namespace Habbo.Translate.Forms
                     // The tags are confirmed one by one after the name/description dialog. A No
                     // there does not skip them. Each tag object is changed in place, so
                     // getStructure below carries the new text.
-                    foreach (var tags in pckt.Tags)
+                    foreach (var tag in pckt.Tags)
                     {
                         if (this.SQOutgoing_OriginalChk.Checked)
                         {
-                            var res = MessageBox.Show("Send translated tag: " + Translate.GetTranslatedText(engine, tags.Tag, lInput, lOutput) + Environment.NewLine + "Original tag: " + tags.Tag, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
+                            var res = MessageBox.Show("Send translated tag: " + Translate.GetTranslatedText(engine, tag.Tag, lInput, lOutput) + Environment.NewLine + "Original tag: " + tag.Tag, "Send translated message?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxTopMost);
                             if (res == DialogResult.Yes)
                             {
                                 // The replacement happens on the shared tag object, so it survives
                                 // the loop without collecting tags into a new list.
-                                tags.Tag = Translate.GetTranslatedText(engine, tags.Tag, lInput, lOutput);
+                                tag.Tag = Translate.GetTranslatedText(engine, tag.Tag, lInput, lOutput);
                             }
                         }
                         else
                         {
-                            tags.Tag = Translate.GetTranslatedText(engine, tags.Tag, lInput, lOutput);
+                            tag.Tag = Translate.GetTranslatedText(engine, tag.Tag, lInput, lOutput);
                         }
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
@@ -685,7 +685,7 @@ namespace Habbo.Translate.Forms
                         }
                         // This uses the same separator as the split above, so the server receives
                         // the same line structure.
-                        pckt.Settings = string.Join('\r'.ToString(), linesEdited);
+                        pckt.Settings = string.Join("\r", linesEdited);
                     }
                     fenretro.PacketFunctions.SendToServerAsync(pckt.getStructure());
                 }).ContinueWith(t => Connection.SendToServerAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);

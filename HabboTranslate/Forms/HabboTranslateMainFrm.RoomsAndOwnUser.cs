@@ -235,23 +235,23 @@ namespace Habbo.Translate.Forms
                         inputlang = "";
 
                     FenreTro.Packets.Objects.Incoming.RoomFloorItems packetobject = fenretro.PacketParser.InRoomFloorItems(packetcopy);
-                        foreach (FenreTro.Packets.Objects.Incoming.RoomFloorItems_Furni Furni in packetobject.Furnis)
+                        foreach (FenreTro.Packets.Objects.Incoming.RoomFloorItems_Furni furni in packetobject.Furnis)
                         {
                             // Only subtype 1 furni carry named parameters here. All other furni
                             // are sent back unchanged.
-                            if (Furni.Subtype == 1)
+                            if (furni.Subtype == 1)
                             {
-                                foreach (FenreTro.Packets.Objects.Incoming.RoomFloorItems_Furni_Subtype1_Param Param in Furni.Subtype1.Params)
+                                foreach (FenreTro.Packets.Objects.Incoming.RoomFloorItems_Furni_Subtype1_Param param in furni.Subtype1.Params)
                                 {
                                     // The name match is exact and case-sensitive. Only a "MESSAGE"
                                     // parameter is translated, and all other parameters keep their
                                     // values.
-                                    if (Param.Name == "MESSAGE")
+                                    if (param.Name == "MESSAGE")
                                     {
                                         string orgoutput = "";
                                         if (SQIncoming_OriginalChk.Checked)
-                                            orgoutput = " [" + Param.Content + "]";
-                                        Param.Content = Translate.GetTranslatedText(current_translator, Param.Content, inputlang, outputlang) + orgoutput;
+                                            orgoutput = " [" + param.Content + "]";
+                                        param.Content = Translate.GetTranslatedText(current_translator, param.Content, inputlang, outputlang) + orgoutput;
                                     }
                                 }
                             }
@@ -484,7 +484,7 @@ namespace Habbo.Translate.Forms
                                 }
                             }
                             // Joining with "\r" restores the original line order and count.
-                            packetobject.Settings = string.Join('\r'.ToString(), newdialogsettings);
+                            packetobject.Settings = string.Join("\r", newdialogsettings);
                         }
                         fenretro.PacketFunctions.SendToClientAsync(packetobject.getStructure());
                 }).ContinueWith(t => Connection.SendToClientAsync(packetcopy.ToBytes()), TaskContinuationOptions.OnlyOnFaulted);
