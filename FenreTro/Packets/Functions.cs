@@ -54,10 +54,10 @@ namespace FenreTro.Packets
                         // to find the entry.
                         if (HashLine.Split('\t').Length >= 3)
                         {
-                            string[] LSplit = HashLine.Split('\t');
+                            string[] columns = HashLine.Split('\t');
                             // Each entry gets a new ID on every load, so IDs are not stable across
                             // reloads.
-                            Hashes.Add(new Hash { ID = RandomGen.GetUniqueKey(6), Direction = LSplit[0], Name = LSplit[1], Hashvalue = LSplit[2] });
+                            Hashes.Add(new Hash { ID = RandomGen.GetUniqueKey(6), Direction = columns[0], Name = columns[1], Hashvalue = columns[2] });
                         }
                     }
                 }
